@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using IxMilia.Dxf;
 using IxMilia.Dxf.Entities;
-using unvell.ReoGrid.Utility;
 using CsvHelper;
 using OfficeOpenXml;
 using unvell.ReoGrid;

@@ -34,8 +34,6 @@ namespace DxfFileExtrator
             var worksheet = this.reoGridControl1.CurrentWorksheet;
             FileInfo existingFile = new FileInfo("temp.xlsx");
 
-            // EPPlus requires a licence context before any ExcelPackage is created.
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
             using (var package = new ExcelPackage(existingFile, fileTemplate))
             {
                 var sheet = package.Workbook.Worksheets.First();

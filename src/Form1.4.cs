@@ -16,7 +16,6 @@ using unvell.ReoGrid;
 using CsvHelper;
 using CsvHelper.Configuration.Attributes;
 using CsvHelper.Configuration;
-using unvell.ReoGrid.Actions;
 using Font = System.Drawing.Font;
 
 namespace DxfFileExtrator
@@ -41,7 +40,6 @@ namespace DxfFileExtrator
 
             var file = new FileInfo("temp.xlsx");
 
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
 
             // The template is opened with temp.xlsx as the target, but all cell writes below go to
             // the ReoGrid worksheet ws, not to ws1.

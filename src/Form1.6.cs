@@ -174,7 +174,7 @@ namespace DxfFileExtrator
             xm.Group = this.textBoxGroup.Text;
             // All paths are relative to the working directory, not the exe folder. WriteAllLines
             // throws if the setting folder does not exist there.
-            xm.Save("./setting/Default.xml");
+            xm.Save("./setting/default.xml");
 
             // One line per item. Each file is overwritten whole, so removing an item from a list
             // removes it from disk too.
@@ -403,9 +403,9 @@ namespace DxfFileExtrator
 
             // This list is only appended to, never cleared first. A second call would add the
             // lines again.
-            if (File.Exists("./Setting/ページ順番.txt"))
+            if (File.Exists("./setting/ページ順番.txt"))
             {
-                this.listBoxPartNameOfPageOrder.Items.AddRange(File.ReadAllLines("./Setting/ページ順番.txt"));
+                this.listBoxPartNameOfPageOrder.Items.AddRange(File.ReadAllLines("./setting/ページ順番.txt"));
             }
 
 
@@ -679,9 +679,9 @@ namespace DxfFileExtrator
 
         private void button2_Click(object sender, EventArgs e)
         {
-            if (this.listBoxsaki.SelectedItem != null)
+            if (this.listBoxgumi.SelectedItem != null)
             {
-                this.listBoxsaki.Items.Remove(this.listBoxsaki.SelectedItem);
+                this.listBoxgumi.Items.Remove(this.listBoxgumi.SelectedItem);
             }
         }
 

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using unvell.ReoGrid.Events;
 using System.Globalization;
 using OfficeOpenXml;
-using unvell.ReoGrid.Views;
 using unvell.ReoGrid;
 using OfficeOpenXml.Drawing;
 using System.Media;
@@ -26,7 +25,6 @@ namespace DxfFileExtrator
         private void buttonSave_Click(object sender, EventArgs e)
         {
             bool bOutputDivideFile = false;
-            ExcelPackage.LicenseContext = LicenseContext.NonCommercial;
             // Only a .csv source file switches on the CSV import below. The extension test ignores
             // case, so ".CSV" also counts.
             if (!string.IsNullOrEmpty(sCadFileName) && string.Compare(new FileInfo(sCadFileName).Extension, ".csv", true) == 0)
@@ -36,7 +34,6 @@ namespace DxfFileExtrator
             }
 
             FileInfo newFile = new FileInfo("temp.xlsx");
-            ExcelPackage.LicenseContext = LicenseContext.NonCommercial;
             // The template stream supplies the layout. temp.xlsx is only the package's file name,
             // because SaveAs below picks the real target.
             using (ExcelPackage package = new ExcelPackage(newFile, fileTemplate))
@@ -420,9 +417,9 @@ namespace DxfFileExtrator
 
             wsReocell[total_row + 8, 13] = today.ToString("ggy年MM月dd日", culutureStringFormat);
 
-            // r=12..40 covers grid rows total_row+11 to total_row+39. Only rows whose first column
+            // r=13..40 covers grid rows total_row+12 to total_row+39. Only rows whose first column
             // has a value get the part name.
-            for (int r = 12; r <= 40; r++)
+            for (int r = 13; r <= 40; r++)
             {
                 if (wsReocell[total_row +r-1, 1] != null)
                 {
@@ -567,7 +564,6 @@ namespace DxfFileExtrator
         {
             //複数ぺージあったら分ける可能性
             FileInfo newFile = new FileInfo("temp.xlsx");
-            ExcelPackage.LicenseContext = LicenseContext.NonCommercial;
             for (int pg = 1; pg <= totalpage; pg++)
             {
                 using (ExcelPackage package = new ExcelPackage(newFile, fileTemplate))
@@ -732,8 +728,8 @@ namespace DxfFileExtrator
                 listGeyNama.Add(item.ToString());
             }
             // One part name per line, in list order. The path is relative to the current
-            // directory, so the Setting folder must exist there.
-            System.IO.File.WriteAllLines(@"./Setting/ページ順番.txt", listGeyNama);
+            // directory, so the setting folder must exist there.
+            System.IO.File.WriteAllLines(@"./setting/ページ順番.txt", listGeyNama);
         }
 
         private void buttonDeletePageOrder_Click(object sender, EventArgs e)

@@ -9,8 +9,6 @@ using CsvHelper;
 using CsvHelper.Configuration;
 using CsvHelper.Configuration.Attributes;
 
-using IxMilia.Dxf.Blocks;
-using IxMilia.Dxf.Tables;
 
 
 using System.Runtime.InteropServices.ComTypes;

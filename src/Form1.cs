@@ -16,7 +16,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using unvell.ReoGrid;
 using unvell.ReoGrid.Events;
-using unvell.ReoGrid.IO;
 
 namespace DxfFileExtrator
 {
@@ -78,7 +77,7 @@ namespace DxfFileExtrator
         private TextBox textBoxPageNo;
         private TextBox textBoxItaheight;
         private Label label23;
-        private GroupBox groupBox2;
+        private System.Windows.Forms.GroupBox groupBox2;
         private CheckBox checkBoxCategory;
         private CheckBox checkBoxShipTo;
         private CheckBox checkBoxGroup;
@@ -86,7 +85,7 @@ namespace DxfFileExtrator
         private CheckBox checkBoxPaint;
         private ComboBox comboBoxPartName;
         private Label label2;
-        private GroupBox groupBox3;
+        private System.Windows.Forms.GroupBox groupBox3;
         private CheckBox checkBoxPoPaint;
         private CheckBox checkBoxPoTatekata;
         private CheckBox checkboxPoShipto;
@@ -191,7 +190,6 @@ namespace DxfFileExtrator
 
             CreateFolder();
             InitGridControl();
-            ExcelPackage.LicenseContext = LicenseContext.Commercial;
             // The template path is relative to the working directory, so the app must be started
             // from its own folder. If the file is missing, EPPlus creates an empty package and
             // First() then throws because there are no worksheets.
@@ -672,7 +670,7 @@ namespace DxfFileExtrator
                 // ターゲットのフォルダを作る
                 Directory.CreateDirectory(destinationDirectory);
             }
-            destinationDirectory = Path.Combine(baseDirectory, @"MasterFile");
+            destinationDirectory = Path.Combine(baseDirectory, @"Masterfile");
 
             // ターゲットのフォルダがなければ
             if (!(Directory.Exists(destinationDirectory)))

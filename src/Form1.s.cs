@@ -13,8 +13,6 @@ using System.Text;
 using System.Windows.Forms;
 using unvell.ReoGrid;
 using unvell.ReoGrid.DataFormat;
-using unvell.ReoGrid.Formula;
-using unvell.ReoGrid.IO.OpenXML.Schema;
 
 namespace DxfFileExtrator
 {

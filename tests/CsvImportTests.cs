@@ -1,0 +1,57 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DxfFileExtrator.Tests
+{
+    public class CsvImportTests : FormTestBase
+    {
+        [Fact]
+        public void PartsListGivesRowsSplitAndSummarised()
+        {
+            WritePartsList("parts.csv",
+                "PL-10,SS400,PL,9x150x300,300,2,ガセット,A,C1",
+                "PL-2,SS400,PL,12x100x200,200,3,ガセット,,C1",
+                "BT-1,SS400,BT,400x200x8x13,1000,1,ブラケット,,C2",
+                "S1-ｳｪﾌﾞ,SS400,PL,9x200x300,300,4,ｽﾌﾟﾗｲｽ,,C3");
+            var form = OpenForm();
+            Get<ComboBox>(form, "comboBoxPagePrefix").Text = "A";
+
+            Drop(form, "textBox1_DragDrop", Path.GetFullPath("parts.csv"));
+
+            var sheet = Sheet(form);
+            var rows = Enumerable.Range(12, 5).Select(r => new[] { 1, 2, 3, 5, 7, 8, 11, 16 }.Select(c => sheet[r, c]).ToArray()).ToList();
+            Assert.Equal(new object[] { "BT-1-U", "SS400", 13.0, 200, 1000, 1, null, "ブラケット" }, rows[0]);
+            Assert.Equal(new object[] { "BT-1-W", "SS400", 8.0, 387, 1000, 1, null, "ブラケット" }, rows[1]);
+            Assert.Equal(new object[] { "PL-2", "SS400", 12.0, 100, 200, 3, null, "ガセット" }, rows[2]);
+            Assert.Equal(new object[] { "PL-10", "SS400", 9.0, 150, 300, 2, "〇", "ガセット" }, rows[3]);
+            Assert.Null(rows[4][0]);
+            Assert.Equal("A", sheet[2, 1]);
+            // The splice web starts the next page, with its summary line under it.
+            Assert.Equal(82, sheet.RowCount);
+            Assert.Equal(2, sheet[41 + 2, 2]);
+            Assert.Equal("S1-ｳｪﾌﾞ", sheet[41 + 12, 1]);
+            Assert.Equal("2箇所", sheet[41 + 13, 8]);
+            Assert.Empty(Messages);
+        }
+
+        [Fact]
+        public void SizeReferenceFillsThePageHeader()
+        {
+            File.WriteAllLines("sizes.csv", new[] { "サイズ参照", "製品符号,寸法", "C1,H-400x200", "C2,H-588x300" }, System.Text.Encoding.GetEncoding("shift_jis"));
+            WritePartsList("parts.csv", "PL-1,SS400,PL,9x150x300,300,2,ガセット,,C1", "PL-2,SS400,PL,9x150x300,300,1,ガセット,,C2");
+            var form = OpenForm();
+            Get<CheckBox>(form, "checkBoxSize").Checked = true;
+
+            Drop(form, "textBoxSizeRef_DragDrop", Path.GetFullPath("sizes.csv"));
+            Drop(form, "textBox1_DragDrop", Path.GetFullPath("parts.csv"));
+
+            var sheet = Sheet(form);
+            Assert.Equal("H-400x200", sheet[6, 1]);
+            Assert.Equal("PL-1", sheet[12, 1]);
+            Assert.Equal("H-588x300", sheet[41 + 6, 1]);
+            Assert.Equal("PL-2", sheet[41 + 12, 1]);
+        }
+    }
+}
