@@ -194,6 +194,7 @@ namespace DxfFileExtrator
             LimitDate = obj.LimitDate;
             releaseDate = obj.releaseDate;
             Koku = obj.Koku;
+            sizeRefence = obj.sizeRefence;
             dataName = obj.dataName;
             remark = obj.remark;
             count = obj.count;

@@ -40,7 +40,7 @@ namespace DxfFileExtrator.Tests
         public void SizeReferenceFillsThePageHeader()
         {
             File.WriteAllLines("sizes.csv", new[] { "サイズ参照", "製品符号,寸法", "C1,H-400x200", "C2,H-588x300" }, System.Text.Encoding.GetEncoding("shift_jis"));
-            WritePartsList("parts.csv", "PL-1,SS400,PL,9x150x300,300,2,ガセット,,C1", "PL-2,SS400,PL,9x150x300,300,1,ガセット,,C2");
+            WritePartsList("parts.csv", "PL-1,SS400,PL,9x150x300,300,2,ガセット,,C1", "BT-1,SS400,BT,400x200x8x13,1000,1,ブラケット,,C2");
             var form = OpenForm();
             Get<CheckBox>(form, "checkBoxSize").Checked = true;
 
@@ -51,7 +51,30 @@ namespace DxfFileExtrator.Tests
             Assert.Equal("H-400x200", sheet[6, 1]);
             Assert.Equal("PL-1", sheet[12, 1]);
             Assert.Equal("H-588x300", sheet[41 + 6, 1]);
-            Assert.Equal("PL-2", sheet[41 + 12, 1]);
+            Assert.Equal("BT-1-U", sheet[41 + 12, 1]);
+            Assert.Equal("BT-1-W", sheet[41 + 13, 1]);
+        }
+
+        [Fact]
+        public void PageOrderListPutsItsPartsFirst()
+        {
+            WritePartsList("parts.csv", "PL-1,SS400,PL,9x150x300,300,2,ガセット,,C1", "PL-2,SS400,PL,9x150x300,300,1,リブ,,C1");
+            var form = OpenForm();
+            Get<ListBox>(form, "listBoxPartNameOfPageOrder").Items.Add("リブ");
+
+            Drop(form, "textBox1_DragDrop", Path.GetFullPath("parts.csv"));
+
+            var sheet = Sheet(form);
+            Assert.Equal("PL-2", sheet[12, 1]);
+            Assert.Null(sheet[13, 1]);
+            Assert.Equal("PL-1", sheet[41 + 12, 1]);
+
+            Call(form, "buttonAllClear_Click");
+            Get<CheckBox>(form, "checkBoxPageOrder").Checked = false;
+            Drop(form, "textBox1_DragDrop", Path.GetFullPath("parts.csv"));
+
+            Assert.Equal(new object[] { "PL-1", "PL-2" }, new[] { Sheet(form)[12, 1], Sheet(form)[13, 1] });
+            Assert.Equal(41, Sheet(form).RowCount);
         }
     }
 }
