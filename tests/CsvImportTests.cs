@@ -76,5 +76,28 @@ namespace DxfFileExtrator.Tests
             Assert.Equal(new object[] { "PL-1", "PL-2" }, new[] { Sheet(form)[12, 1], Sheet(form)[13, 1] });
             Assert.Equal(41, Sheet(form).RowCount);
         }
+
+        [Fact]
+        public void KeywordListsMarkProcessesAndExclusionsWin()
+        {
+            WritePartsList("parts.csv",
+                "PL-1,SS400,PL,12x150x300,300,1,リブ,A,C1",
+                "PL-2,SS400,PL,12x150x300,300,1,ガセット,A,C1",
+                "PL-3,SS400,PL,9x150x300,300,1,ガセット,,C1");
+            var form = OpenForm();
+            Get<ListBox>(form, "listBoxMage").Items.Add("リブ");
+            Get<ListBox>(form, "listBoxExcludeBolt").Items.Add("リブ");
+            Get<ListBox>(form, "listBoxExcludeItaHeight").Items.Add("リブ");
+            Get<TextBox>(form, "textBoxItaheight").Text = "12";
+
+            Drop(form, "textBox1_DragDrop", Path.GetFullPath("parts.csv"));
+
+            // Columns: 曲げ, 孔, 開先.
+            var sheet = Sheet(form);
+            var marks = Enumerable.Range(12, 3).Select(r => new[] { sheet[r, 1], sheet[r, 9], sheet[r, 11], sheet[r, 12] }).ToList();
+            Assert.Equal(new object[] { "PL-1", "〇", null, null }, marks[0]);
+            Assert.Equal(new object[] { "PL-2", null, "〇", "〇" }, marks[1]);
+            Assert.Equal(new object[] { "PL-3", null, null, null }, marks[2]);
+        }
     }
 }
