@@ -12,10 +12,6 @@ namespace DxfFileExtrator
     {
         public int Compare(string x, string y)
         {
-            if (x == null || y == null)
-            {
-                return string.CompareOrdinal(x, y);
-            }
             string[] partsX = Regex.Split(x, "([0-9]+)");
             string[] partsY = Regex.Split(y, "([0-9]+)");
             for (int i = 0; i < partsX.Length && i < partsY.Length; i++)

@@ -92,14 +92,6 @@ namespace unvell.ReoGrid
             }
             set
             {
-                if (row >= RowCount)
-                {
-                    RowCount = row + 1;
-                }
-                if (col >= ColumnCount)
-                {
-                    ColumnCount = col + 1;
-                }
                 rows[row].Values[col] = value;
                 OnChanged();
             }
