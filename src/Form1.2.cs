@@ -22,10 +22,8 @@ namespace DxfFileExtrator
             //判定ポイントは多角形の中にあるか？
             if(groupData.IsPolyLineBox)
             {
-                // The text position is truncated to whole units before the path test. For example,
-                // X = 12.9 is tested as 12, so a point just past an edge can still count as
-                // inside.
-                boollean = groupData.gp.IsVisible(new System.Drawing.Point((int)textObj.Location.X, (int)textObj.Location.Y));
+                // The text position is tested as it is, with its fractions.
+                boollean = groupData.gp.IsVisible(new System.Drawing.PointF((float)textObj.Location.X, (float)textObj.Location.Y));
 
                 //グラフィックスパスのIsVisibleは指定した座標が、グラフィックスパスの描画範囲内にあればTrue、そうでなければFalseを返します。
             }
@@ -315,7 +313,7 @@ namespace DxfFileExtrator
                     }
                     if (book[Cur_STARTROW + 12 - 1 + cnt, 7] != null)
                     {
-                        rowObj.weight = book[Cur_STARTROW + 12 + cnt - 1, 7].ToString();
+                        rowObj.Width = book[Cur_STARTROW + 12 + cnt - 1, 7].ToString();
                     }
                     if (book[Cur_STARTROW + 12 - 1 + cnt, 8] != null)
                     {
@@ -382,7 +380,7 @@ namespace DxfFileExtrator
                 book[Cur_STARTROW + columnCount + 12 - 1, 2] = rowObj.materal;
                 book[Cur_STARTROW + columnCount + 12 - 1, 3] = rowObj.Ita;
                 book[Cur_STARTROW + columnCount + 12 - 1, 5] = rowObj.Height;
-                book[Cur_STARTROW + columnCount + 12 - 1, 7] = rowObj.weight;
+                book[Cur_STARTROW + columnCount + 12 - 1, 7] = rowObj.Width;
                 book[Cur_STARTROW + columnCount + 12 - 1, 8] = rowObj.count;
                 book[Cur_STARTROW + columnCount + 12 - 1, 9] = rowObj.Make;
                 book[Cur_STARTROW + columnCount + 12 - 1, 10] = rowObj.Short;

@@ -50,10 +50,10 @@ namespace DxfFileExtrator
                     Overlapping = 0;
                 }
                 // The page number typed by the user replaces the printed number only while it is
-                // still 1. A value that is not an integer throws here.
+                // still 1. A value that is not an integer gives 0, as in the saved file's name.
                 if (this.textBoxPageNo.Text != string.Empty && outputPageNo == 1)
                 {
-                    outputPageNo = Convert.ToInt32(this.textBoxPageNo.Text);
+                    int.TryParse(this.textBoxPageNo.Text, out outputPageNo);
                 }
                 var query = objList;
                 // Sort keys are added in this fixed order, so a checked box earlier in the list
@@ -408,8 +408,9 @@ namespace DxfFileExtrator
 
                         #region 正式
                         // The first row placed in this list never forces a break, because no
-                        // header values have been recorded yet.
-                        if (!firstRow)
+                        // header values have been recorded yet. Nor does a row on a page just begun
+                        // above.
+                        if (!firstRow && Overlapping != 0)
                         {
                             if (fromcsv)
                             {

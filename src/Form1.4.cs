@@ -69,10 +69,10 @@ namespace DxfFileExtrator
 
                 // A typed starting number replaces outputPageNo only on the first call, while it
                 // is still 1. Later calls keep counting from what they were given. Text that is
-                // not a number makes Convert.ToInt32 throw.
+                // not a number gives 0, as in the saved file's name.
                 if (textBoxPageNo.Text != "" && outputPageNo == 1)
                 {
-                    outputPageNo = Convert.ToInt32(textBoxPageNo.Text);
+                    int.TryParse(textBoxPageNo.Text, out outputPageNo);
                 }
 
 
@@ -316,8 +316,8 @@ namespace DxfFileExtrator
                     }
 
                     // The first row never breaks a page, because the last* values are only filled
-                    // when the page header is written.
-                    if (!bFirstData)
+                    // when the page header is written. Nor does a row on a page just begun above.
+                    if (!bFirstData && current_row_no != 0)
                     {
                         if (fromcsv)
                         {

@@ -186,10 +186,9 @@ namespace DxfFileExtrator
                                         gd.dxfGroupItem.Add(dxGroupBox[j].entity);
                                         gd.dxfGroupBox.Add(dxGroupBox[j].entity);
                                         dxGroupBox[j].flag = true;
-                                        // This continue only moves on to the next vertex, so a
-                                        // second matching vertex can add the same polyline to the
-                                        // group again.
-                                        continue;
+                                        // The first matching vertex ends the scan, so the
+                                        // polyline is added to the group once.
+                                        break;
                                     }
 
                                     if ((int)line1.P2.X == (int)pVertice.X && (int)line1.P2.Y == (int)pVertice.Y)
@@ -197,6 +196,7 @@ namespace DxfFileExtrator
                                         gd.dxfGroupItem.Add(dxGroupBox[j].entity);
                                         gd.dxfGroupBox.Add(dxGroupBox[j].entity);
                                         dxGroupBox[j].flag = true;
+                                        break;
                                     }
                                 }
                             }
@@ -207,11 +207,13 @@ namespace DxfFileExtrator
 
                                 // Arc endpoints come from the centre, radius and the start and end
                                 // angles in degrees. For example, centre (0,0), radius 10 and
-                                // start angle 90 give (0,10).
-                                var oX1 = arc2.Center.X + arc2.Radius * Math.Cos(arc2.StartAngle * Math.PI / 180);
-                                var oX2 = arc2.Center.X + arc2.Radius * Math.Cos(arc2.EndAngle * Math.PI / 180);
-                                var oY1 = arc2.Center.Y + arc2.Radius * Math.Sin(arc2.StartAngle * Math.PI / 180);
-                                var oY2 = arc2.Center.Y + arc2.Radius * Math.Sin(arc2.EndAngle * Math.PI / 180);
+                                // start angle 90 give (0,10). They are rounded to 6 places first, so
+                                // that sin/cos noise such as 4.999999999999999 for 5 does not
+                                // truncate to the integer below.
+                                var oX1 = Math.Round(arc2.Center.X + arc2.Radius * Math.Cos(arc2.StartAngle * Math.PI / 180), 6);
+                                var oX2 = Math.Round(arc2.Center.X + arc2.Radius * Math.Cos(arc2.EndAngle * Math.PI / 180), 6);
+                                var oY1 = Math.Round(arc2.Center.Y + arc2.Radius * Math.Sin(arc2.StartAngle * Math.PI / 180), 6);
+                                var oY2 = Math.Round(arc2.Center.Y + arc2.Radius * Math.Sin(arc2.EndAngle * Math.PI / 180), 6);
 
                                 if ((int)line1.P1.X == (int)oX1 && (int)line1.P1.Y == (int)oY1)
                                 {
@@ -301,10 +303,10 @@ namespace DxfFileExtrator
                         else if (item1.EntityType == DxfEntityType.Arc)
                         {
                             DxfArc arc1 = (DxfArc)item1;
-                            var oX1 = arc1.Center.X + arc1.Radius * Math.Cos(arc1.StartAngle * Math.PI / 180);
-                            var oX2 = arc1.Center.X + arc1.Radius * Math.Cos(arc1.EndAngle * Math.PI / 180);
-                            var oY1 = arc1.Center.Y + arc1.Radius * Math.Sin(arc1.StartAngle * Math.PI / 180);
-                            var oY2 = arc1.Center.Y + arc1.Radius * Math.Sin(arc1.EndAngle * Math.PI / 180);
+                            var oX1 = Math.Round(arc1.Center.X + arc1.Radius * Math.Cos(arc1.StartAngle * Math.PI / 180), 6);
+                            var oX2 = Math.Round(arc1.Center.X + arc1.Radius * Math.Cos(arc1.EndAngle * Math.PI / 180), 6);
+                            var oY1 = Math.Round(arc1.Center.Y + arc1.Radius * Math.Sin(arc1.StartAngle * Math.PI / 180), 6);
+                            var oY2 = Math.Round(arc1.Center.Y + arc1.Radius * Math.Sin(arc1.EndAngle * Math.PI / 180), 6);
                             if (item2.EntityType == DxfEntityType.Line)
                             {
                                 DxfLine line2 = (DxfLine)item2;
@@ -406,14 +408,15 @@ namespace DxfFileExtrator
                         Rectangle rec;
                         rec = new Rectangle();
                         rec.X = (int)(item1.Center.X - item1.Radius);
-                        // The Y value is Center.Y plus the radius, which puts it at the top edge
-                        // of the circle in DXF's Y-up coordinates. Each value is truncated to int,
-                        // so arcs with a fractional centre or radius are drawn slightly offset.
-                        rec.Y = (int)(item1.Center.Y + item1.Radius);
+                        // The path holds raw drawing coordinates, like the lines, so the box starts
+                        // at Center.Y minus the radius. Each value is truncated to int, so arcs
+                        // with a fractional centre or radius are drawn slightly offset. The sweep
+                        // runs counterclockwise from the start angle to the end angle.
+                        rec.Y = (int)(item1.Center.Y - item1.Radius);
                         rec.Height = (int)(2 * item1.Radius);
                         rec.Width = (int)(2 * item1.Radius);
 
-                        grpData.gp.AddArc(rec, (float)item1.StartAngle, (float)item1.EndAngle);
+                        grpData.gp.AddArc(rec, (float)item1.StartAngle, (float)((item1.EndAngle - item1.StartAngle + 360) % 360));
 
                         var oX1 = item1.Center.X + item1.Radius * Math.Cos(item1.StartAngle * Math.PI / 180);
                         var oX2 = item1.Center.X + item1.Radius * Math.Cos(item1.EndAngle * Math.PI / 180);

@@ -336,7 +336,7 @@ namespace DxfFileExtrator
         }
         /// <summary>
         /// Numbers pages one after another from the start page in textBoxPageNo, or from 1 if it is
-        /// empty. A non-numeric start page makes Convert.ToInt32 throw.
+        /// empty. A non-numeric start page gives 0, as in the saved file's name.
         /// </summary>
         private void UpdateAllPageNo()
         {
@@ -344,7 +344,7 @@ namespace DxfFileExtrator
             Worksheet wsReocell = this.reoGridControl1.CurrentWorksheet;
             if (textBoxPageNo.Text != "")
             {
-                outputpage = Convert.ToInt32(textBoxPageNo.Text);
+                int.TryParse(textBoxPageNo.Text, out outputpage);
             }
             for (int pg = 1; pg <= totalpage; pg++)
             {
@@ -373,7 +373,7 @@ namespace DxfFileExtrator
             Worksheet wsReocell = this.reoGridControl1.CurrentWorksheet;
             if (textBoxPageNo.Text != "")
             {
-                outputpage = Convert.ToInt32(textBoxPageNo.Text);
+                int.TryParse(textBoxPageNo.Text, out outputpage);
             }
             for (int pg = 1; pg <= totalpage; pg++)
             {
@@ -492,7 +492,7 @@ namespace DxfFileExtrator
         /// <summary>
         /// Reads a Shift_JIS CSV file. Lines before the first line holding both "製品符号" and "寸法" are
         /// skipped. The header cells matching those words exactly set the columns read from each
-        /// later line.
+        /// later line; a later line too short to hold both columns is skipped.
         /// </summary>
         private void ReadSizeRefenceFile(string filename)
         {
@@ -529,6 +529,10 @@ namespace DxfFileExtrator
                 {
 
                     var words = line.Split(new char[] { ',' });
+                    if (words.Length <= nSeihinHeader || words.Length <= nSizeHeader)
+                    {
+                        continue;
+                    }
 
                     var strSymble = words[nSeihinHeader];
                     var strSize = words[nSizeHeader];

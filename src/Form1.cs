@@ -221,9 +221,9 @@ namespace DxfFileExtrator
             // 12 columns from 19 onward are set to width 0, which hides them.
             sheet.SetColumnsWidth(18, 1, 10);
             sheet.SetColumnsWidth(19, 12, 0);
-            // Column O (weight) on the detail rows 13 to 41 of the first page shows one decimal
+            // Column P (weight) on the detail rows 13 to 41 of the first page shows one decimal
             // place and no thousands separator.
-            sheet.SetRangeDataFormat("O13:O41", unvell.ReoGrid.DataFormat.CellDataFormatFlag.Number,
+            sheet.SetRangeDataFormat("P13:P41", unvell.ReoGrid.DataFormat.CellDataFormatFlag.Number,
                 new unvell.ReoGrid.DataFormat.NumberDataFormatter.NumberFormatArgs
                 {
                     UseSeparator = false,

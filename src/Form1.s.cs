@@ -528,17 +528,17 @@ namespace DxfFileExtrator
                             //板の材料がBT
                             if (csvObj.materalType == "BT")
                             {
-                                // The copy is taken here, after all flags are set and before the
-                                // sizes and the "-U" suffix are applied.
-                                child_render = new OutputObj(obj);
                                 //サイズthinkness x height x depth
                                 var items = csvObj.sizeInfo.Split('x');
                                 // Four fields are expected. Example: "400x200x8x13". "-U" gets
                                 // height 200 and thickness 13. "-W" gets height 400 - 13 = 387 and
-                                // thickness 8. Any other field count leaves sizes and thickness at
-                                // their defaults, and the suffixes unset.
+                                // thickness 8. Any other field count leaves one row, with sizes
+                                // and thickness at their defaults and no suffix.
                                 if (items.Length == 4)
                                 {
+                                    // The copy is taken here, after all flags are set and before
+                                    // the sizes and the "-U" suffix are applied.
+                                    child_render = new OutputObj(obj);
                                     double parent = 0;
                                     double child = 0;
 
@@ -567,15 +567,14 @@ namespace DxfFileExtrator
                                         {
                                             if (this.textBoxItaheight.Text != "")
                                             {
-                                                // The parent uses >= and the child uses > against
-                                                // the threshold box. A value in the box that is not
-                                                // numeric is swallowed by the catch, and no cut mark
-                                                // is set.
+                                                // Both halves use >= against the threshold box. A
+                                                // value in the box that is not numeric is swallowed
+                                                // by the catch, and no cut mark is set.
                                                 if (obj.ItaHeight >= Convert.ToDouble(this.textBoxItaheight.Text))
                                                 {
                                                     obj.Kkaisaki = true;
                                                 }
-                                                if (child_render.ItaHeight > Convert.ToDouble(this.textBoxItaheight.Text))
+                                                if (child_render.ItaHeight >= Convert.ToDouble(this.textBoxItaheight.Text))
                                                 {
                                                     child_render.Kkaisaki = true;
                                                 }

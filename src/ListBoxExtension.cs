@@ -39,7 +39,7 @@ namespace DxfFileExtrator
                 state = chklist.GetItemCheckState(chklist.SelectedIndex);
             }
 
-            listBox.Items.Remove(selected);
+            listBox.Items.RemoveAt(listBox.SelectedIndex);
             // Insert it in new position
             listBox.Items.Insert(newIndex, selected);
             // Restore selection

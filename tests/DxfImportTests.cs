@@ -48,23 +48,28 @@ namespace DxfFileExtrator.Tests
                 Line(500, 0, 900, 0), Line(900, 0, 900, 200), Line(900, 200, 500, 200), Line(500, 200, 500, 0),
                 Texts(520, 20, "M=P2", "S=1枚", "PL-19", "Z=SS400"),
                 Polyline(1000, 0, 1250, 0, 1250, 100, 1000, 100), Texts(1010, 10, "M=P2", "S=3枚", "PL-12", "SS400"),
+                // Straight sides joined by two arcs whose ends at 30° and 150° land at y = 50.
+                Line(2000, -100, 2300, -100), "0\nLINE\n8\n外形線\n10\n2386.602540378444\n20\n50\n11\n1913.3974596215562\n21\n50\n",
+                "0\nARC\n8\n外形線\n10\n2300\n20\n0\n40\n100\n50\n270\n51\n30\n", "0\nARC\n8\n外形線\n10\n2000\n20\n0\n40\n100\n50\n150\n51\n270\n",
+                Texts(2100, -90, "M=P3", "S=1枚", "PL-6", "SS400"),
             });
             var form = OpenForm();
 
             Drop(form, "textBox1_DragDrop", Path.GetFullPath("plates.dxf"));
 
             var sheet = Sheet(form);
-            var rows = Enumerable.Range(12, 3).Select(r => new[] { 1, 2, 3, 5, 7, 8, 10, 11, 12 }.Select(c => sheet[r, c]).ToArray()).ToList();
+            var rows = Enumerable.Range(12, 4).Select(r => new[] { 1, 2, 3, 5, 7, 8, 10, 11, 12 }.Select(c => sheet[r, c]).ToArray()).ToList();
             Assert.Equal(new object[] { "P2", "SS400", 19.0, 200, 400, 1, null, null, "〇" }, rows[0]);
             Assert.Equal(new object[] { "P2", "SS400", 12.0, 100, 250, 3, null, null, null }, rows[1]);
-            Assert.Equal(new object[] { "P10", "SS400", 9.0, 150, 300, 2, "〇", "〇", null }, rows[2]);
-            Assert.Null(sheet[15, 1]);
+            Assert.Equal(new object[] { "P3", "SS400", 6.0, 150, 473, 1, null, null, null }, rows[2]);
+            Assert.Equal(new object[] { "P10", "SS400", 9.0, 150, 300, 2, "〇", "〇", null }, rows[3]);
+            Assert.Null(sheet[16, 1]);
             Assert.Equal(1, sheet[2, 2]);
             var results = Get<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>()
                 .Select(r => r.Cells["dataName"].Value + ":" + r.Cells["Result"].Value);
-            Assert.Equal(new[] { "P2:OK", "P2:OK", "P10:OK" }, results);
+            Assert.Equal(new[] { "P2:OK", "P2:OK", "P3:OK", "P10:OK" }, results);
             Assert.Equal(new object[] { "P2" }, Get<ListBox>(form, "listBoxDuplicate").Items.Cast<object>());
-            Assert.Contains("符号名数　: 3", Get<Label>(form, "labelTotalCount").Text);
+            Assert.Contains("符号名数　: 4", Get<Label>(form, "labelTotalCount").Text);
         }
     }
 }
