@@ -18,12 +18,12 @@ namespace DxfFileExtrator
     {
         private bool IsPointInsideRegion(GroupData groupData, DxfText textObj)
         {
-            bool boollean = false;
+            bool isInside = false;
             //判定ポイントは多角形の中にあるか？
             if(groupData.IsPolyLineBox)
             {
                 // The text position is tested as it is, with its fractions.
-                boollean = groupData.gp.IsVisible(new System.Drawing.PointF((float)textObj.Location.X, (float)textObj.Location.Y));
+                isInside = groupData.gp.IsVisible(new System.Drawing.PointF((float)textObj.Location.X, (float)textObj.Location.Y));
 
                 //グラフィックスパスのIsVisibleは指定した座標が、グラフィックスパスの描画範囲内にあればTrue、そうでなければFalseを返します。
             }
@@ -49,14 +49,14 @@ namespace DxfFileExtrator
                         {
                             if (textObj.Location.Y <= groupData.maxY)
                             {
-                                boollean = true;
+                                isInside = true;
                             }
                         }
                     }
 
                 }
             }
-            return boollean;
+            return isInside;
         }
 
 
@@ -321,7 +321,7 @@ namespace DxfFileExtrator
                     }
                     if (book[Cur_STARTROW + 12 - 1 + cnt, 9] != null)
                     {
-                        rowObj.Make = book[Cur_STARTROW + 12 + cnt - 1, 9].ToString();
+                        rowObj.Mage = book[Cur_STARTROW + 12 + cnt - 1, 9].ToString();
                     }
                     if (book[Cur_STARTROW + 12 - 1 + cnt, 10] != null)
                     {
@@ -337,7 +337,7 @@ namespace DxfFileExtrator
                     }
                     if (book[Cur_STARTROW + 12 - 1 + cnt, 13] != null)
                     {
-                        rowObj.MeiKi = book[Cur_STARTROW + 12 + cnt - 1, 13].ToString();
+                        rowObj.Meki = book[Cur_STARTROW + 12 + cnt - 1, 13].ToString();
                     }
                     if (book[Cur_STARTROW + 12 - 1 + cnt, 14] != null)
                     {
@@ -363,36 +363,36 @@ namespace DxfFileExtrator
 
             // Rows are ordered by the text from column 1 only, using CustomComparer. Because
             // OrderBy is stable, rows with equal names keep their original relative order.
-            IOrderedEnumerable<RowObj> RowObjsAfterSortindByDataName = WaitForSorting.OrderBy(x => x.dataName, new CustomComparer());
+            IOrderedEnumerable<RowObj> RowObjsAfterSortingByDataName = WaitForSorting.OrderBy(x => x.dataName, new CustomComparer());
 
 
 
             //改めてセットしなおす
-            int columnCount = 0;
-            foreach (RowObj rowObj in RowObjsAfterSortindByDataName)
+            int rowIndex = 0;
+            foreach (RowObj rowObj in RowObjsAfterSortingByDataName)
             {
                 Application.DoEvents();
 
                 // Sorted rows are written back from the first data row of the page. The same
                 // number of rows is written as was read, so no old row is left behind below the
                 // sorted block.
-                book[Cur_STARTROW + columnCount + 12 - 1, 1] = rowObj.dataName;
-                book[Cur_STARTROW + columnCount + 12 - 1, 2] = rowObj.materal;
-                book[Cur_STARTROW + columnCount + 12 - 1, 3] = rowObj.Ita;
-                book[Cur_STARTROW + columnCount + 12 - 1, 5] = rowObj.Height;
-                book[Cur_STARTROW + columnCount + 12 - 1, 7] = rowObj.Width;
-                book[Cur_STARTROW + columnCount + 12 - 1, 8] = rowObj.count;
-                book[Cur_STARTROW + columnCount + 12 - 1, 9] = rowObj.Make;
-                book[Cur_STARTROW + columnCount + 12 - 1, 10] = rowObj.Short;
-                book[Cur_STARTROW + columnCount + 12 - 1, 11] = rowObj.Hole;
-                book[Cur_STARTROW + columnCount + 12 - 1, 12] = rowObj.Kaisaki;
-                book[Cur_STARTROW + columnCount + 12 - 1, 13] = rowObj.MeiKi;
-                book[Cur_STARTROW + columnCount + 12 - 1, 14] = rowObj.Nuki;
-                book[Cur_STARTROW + columnCount + 12 - 1, 15] = rowObj.weight;
-                book[Cur_STARTROW + columnCount + 12 - 1, 16] = rowObj.PartName;
-                book[Cur_STARTROW + columnCount + 12 - 1, 17] = rowObj.Remarks;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 1] = rowObj.dataName;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 2] = rowObj.materal;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 3] = rowObj.Ita;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 5] = rowObj.Height;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 7] = rowObj.Width;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 8] = rowObj.count;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 9] = rowObj.Mage;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 10] = rowObj.Short;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 11] = rowObj.Hole;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 12] = rowObj.Kaisaki;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 13] = rowObj.Meki;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 14] = rowObj.Nuki;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 15] = rowObj.weight;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 16] = rowObj.PartName;
+                book[Cur_STARTROW + rowIndex + 12 - 1, 17] = rowObj.Remarks;
 
-                columnCount = columnCount + 1;
+                rowIndex = rowIndex + 1;
             }
 
         }

@@ -579,31 +579,31 @@ namespace DxfFileExtrator
         public void AddNewPage()
         {
 
-            var wrosksheet = this.reoGridControl1.CurrentWorksheet;
+            var worksheet = this.reoGridControl1.CurrentWorksheet;
 
             // Each call appends one page of ROW_IN_ONEPAGE rows to the end of the sheet. totalpage
             // must equal the number of pages already present before the call, because every row
             // index below is derived from it.
-            wrosksheet.InsertRows(wrosksheet.RowCount, ROW_IN_ONEPAGE);
+            worksheet.InsertRows(worksheet.RowCount, ROW_IN_ONEPAGE);
 
             for (int i = 0; i < ROW_IN_ONEPAGE; i++)
             {
                 // Row heights are copied from the first page of the template sheet, row for row.
-                wrosksheet.SetRowsHeight(totalpage * ROW_IN_ONEPAGE + i, 1, workbook.Worksheets[0].GetRowHeight(i));
+                worksheet.SetRowsHeight(totalpage * ROW_IN_ONEPAGE + i, 1, workbook.Worksheets[0].GetRowHeight(i));
             }
 
             // The template content covers columns A to L. For example, with ROW_IN_ONEPAGE of 50
             // and totalpage of 1, the range is A51:L100.
             var range = "A" + (totalpage * ROW_IN_ONEPAGE + 1).ToString() + ":L" + ((totalpage + 1) * ROW_IN_ONEPAGE).ToString();
-            wrosksheet.SetPartialGrid(range, contentOfTemplae);
+            worksheet.SetPartialGrid(range, contentOfTemplate);
 
 
             // Rows 13 to 41 of each page in columns O and P are formatted as numbers with one
             // decimal place and no thousands separator.
-            string range13 = "O" + (totalpage * ROW_IN_ONEPAGE + 13).ToString() + ":O" + (totalpage * ROW_IN_ONEPAGE + 41).ToString();
-            string range14 = "P" + (totalpage * ROW_IN_ONEPAGE + 13).ToString() + ":P" + (totalpage * ROW_IN_ONEPAGE + 41).ToString();
-            wrosksheet.SetRangeDataFormat(range13, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { UseSeparator = false, DecimalPlaces = 1 });
-            wrosksheet.SetRangeDataFormat(range14, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { UseSeparator = false, DecimalPlaces = 1 });
+            string rangeO = "O" + (totalpage * ROW_IN_ONEPAGE + 13).ToString() + ":O" + (totalpage * ROW_IN_ONEPAGE + 41).ToString();
+            string rangeP = "P" + (totalpage * ROW_IN_ONEPAGE + 13).ToString() + ":P" + (totalpage * ROW_IN_ONEPAGE + 41).ToString();
+            worksheet.SetRangeDataFormat(rangeO, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { UseSeparator = false, DecimalPlaces = 1 });
+            worksheet.SetRangeDataFormat(rangeP, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { UseSeparator = false, DecimalPlaces = 1 });
 
             totalpage++;
         }
@@ -614,10 +614,10 @@ namespace DxfFileExtrator
         /// </summary>
         public void AddNewPage(ExcelWorksheet excelWorksheet, int PageNo)
         {
-            var rangTold = excelWorksheet1.Cells[1, 1, ROW_IN_ONEPAGE, COLUMN_COUNT];
+            var templateRange = excelWorksheet1.Cells[1, 1, ROW_IN_ONEPAGE, COLUMN_COUNT];
             var PageEndRow = ROW_IN_ONEPAGE + (PageNo - 1) * ROW_IN_ONEPAGE;
 
-            rangTold.Copy(excelWorksheet.Cells[(((PageNo - 1) * ROW_IN_ONEPAGE) + 1), 1, ROW_IN_ONEPAGE + (PageNo - 1) * ROW_IN_ONEPAGE, 29]);
+            templateRange.Copy(excelWorksheet.Cells[(((PageNo - 1) * ROW_IN_ONEPAGE) + 1), 1, ROW_IN_ONEPAGE + (PageNo - 1) * ROW_IN_ONEPAGE, 29]);
 
             for (int i = 1; i <= ROW_IN_ONEPAGE; i++)
             {

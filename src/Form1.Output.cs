@@ -242,13 +242,13 @@ namespace DxfFileExtrator
                     listBase.AddRange(listData);
                     foreach (var baseobj in listData)
                     {
-                        MasterObj mm = listMasterObj.Where(x => x.guid == baseobj.UniqueKey).FirstOrDefault();
-                        if (mm != null)
+                        MasterObj masterObj = listMasterObj.Where(x => x.guid == baseobj.UniqueKey).FirstOrDefault();
+                        if (masterObj != null)
                         {
                             // Expects the page-number cell (header row 2, column 2) to be filled,
                             // as UpdateHeader and UpdatePageNo do. Otherwise ToString has nothing
                             // to call on.
-                            mm.PageNo = this.comboBoxPagePrefix.Text + wsReocell[total_row + 2, 2].ToString();
+                            masterObj.PageNo = this.comboBoxPagePrefix.Text + wsReocell[total_row + 2, 2].ToString();
                         }
                     }
 
@@ -411,11 +411,11 @@ namespace DxfFileExtrator
             DateTime today = DateTime.Now;
             // Japanese calendar with an era name: "ggy年MM月dd日" gives the era, the year within the
             // era, then month and day.
-            CultureInfo culutureStringFormat = new CultureInfo("ja-JP");
+            CultureInfo culture = new CultureInfo("ja-JP");
             var tmpCalendar = new JapaneseCalendar();
-            culutureStringFormat.DateTimeFormat.Calendar = tmpCalendar;
+            culture.DateTimeFormat.Calendar = tmpCalendar;
 
-            wsReocell[total_row + 8, 13] = today.ToString("ggy年MM月dd日", culutureStringFormat);
+            wsReocell[total_row + 8, 13] = today.ToString("ggy年MM月dd日", culture);
 
             // r=13..40 covers grid rows total_row+12 to total_row+39. Only rows whose first column
             // has a value get the part name.
@@ -726,14 +726,14 @@ namespace DxfFileExtrator
 
         private void buttonSavePageOrder_Click(object sender, EventArgs e)
         {
-            List<string> listGeyNama = new List<string>();
+            List<string> listPartName = new List<string>();
             foreach(var item in listBoxPartNameOfPageOrder.Items)
             {
-                listGeyNama.Add(item.ToString());
+                listPartName.Add(item.ToString());
             }
             // One part name per line, in list order. The path is relative to the current
             // directory, so the setting folder must exist there.
-            System.IO.File.WriteAllLines(@"./setting/ページ順番.txt", listGeyNama);
+            System.IO.File.WriteAllLines(@"./setting/ページ順番.txt", listPartName);
         }
 
         private void buttonDeletePageOrder_Click(object sender, EventArgs e)

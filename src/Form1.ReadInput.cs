@@ -48,9 +48,9 @@ namespace DxfFileExtrator
                 foreach (var csvObj in file)
                 {
                     System.Windows.Forms.Application.DoEvents();
-                    int count_1 = 0;
-                    int count_2 = 0;
-                    bool flag_1 = true;
+                    int masterCount = 0;
+                    int csvCount = 0;
+                    bool isWholeRow = true;
 
                     // flag is set on every member of a group once that group has been handled.
                     // This way each row is counted in exactly one group, and blank data names are
@@ -60,7 +60,7 @@ namespace DxfFileExtrator
                     {
                         // dataName must always match. Each checked "Po" box adds one more field
                         // that must be equal.
-                        List<CsvEntity> listMi_1 = file.Where(e => e.dataName == csvObj.dataName && (!this.checkBoxPoKoku.Checked || e.Koku == csvObj.Koku) &&
+                        List<CsvEntity> listGroup = file.Where(e => e.dataName == csvObj.dataName && (!this.checkBoxPoKoku.Checked || e.Koku == csvObj.Koku) &&
                         (!this.checkBoxPomateral.Checked || e.GetMateralWithoutDot() == csvObj.GetMateralWithoutDot()) &&
                         (!this.checkBoxPoSizeino.Checked || e.sizeInfo == csvObj.sizeInfo) &&
                         (!this.checkBoxPoJoint.Checked || e.Joint == csvObj.Joint) &&
@@ -82,14 +82,14 @@ namespace DxfFileExtrator
                             !this.checkBoxPoGroup.Checked &&
                             !this.checkBoxPoPaint.Checked)
                         {
-                            count_1 = 0;
+                            masterCount = 0;
                         }
                         else
                         {
                             // Sums the counts of master rows that are not new and match the same
                             // checked keys. Convert.ToInt32 throws on a count that is not numeric;
                             // a null count gives 0.
-                            count_1 = listMasterObj.Where(e => !e.NewFlag &&
+                            masterCount = listMasterObj.Where(e => !e.NewFlag &&
                                                           (!this.checkBoxPoDataName.Checked || e.dataName == csvObj.dataName) &&
                                                           (!this.checkBoxPoKoku.Checked || e.Koku == csvObj.Koku) &&
                                                           (!this.checkBoxPomateral.Checked || e.GetMateralWithoutDot() == csvObj.GetMateralWithoutDot()) &&
@@ -101,63 +101,63 @@ namespace DxfFileExtrator
                                                           (!this.checkBoxPoGroup.Checked || e.Group == csvObj.Group) &&
                                                           (!this.checkBoxPoPaint.Checked || e.PaintName == csvObj.PaintName)).ToList().Sum(x => Convert.ToInt32(x.count));
                         }
-                        count_2 = listMi_1.Sum(x => Convert.ToInt32(x.count));
+                        csvCount = listGroup.Sum(x => Convert.ToInt32(x.count));
                         // New rows are added only when the CSV total is larger than the master
                         // total. Otherwise the group is only marked as handled.
-                        if (count_1 < count_2)
+                        if (masterCount < csvCount)
                         {
                             int iCount = 0;
-                            bool flag_2 = true;
-                            foreach (var e_1 in listMi_1)
+                            bool isSubtracting = true;
+                            foreach (var member in listGroup)
                             {
                                 System.Windows.Forms.Application.DoEvents();
-                                flag_1 = true;
+                                isWholeRow = true;
                                 //CsvEntityに登録したのを表し
-                                e_1.flag = true;
-                                if (flag_2)
+                                member.flag = true;
+                                if (isSubtracting)
                                 {
                                     // Rows are used up in file order until the master count is
-                                    // covered. Example: count_1 = 5 and rows of 3, 4 and 2. The 3
-                                    // is skipped (iCount = 3). The 4 becomes 3 + 4 - 5 = 2 and is
-                                    // added with flag_1 false. The 2 is added whole.
-                                    if (iCount + Convert.ToInt32(e_1.count) <= count_1)
+                                    // covered. Example: masterCount = 5 and rows of 3, 4 and 2.
+                                    // The 3 is skipped (iCount = 3). The 4 becomes 3 + 4 - 5 = 2
+                                    // and is added with isWholeRow false. The 2 is added whole.
+                                    if (iCount + Convert.ToInt32(member.count) <= masterCount)
                                     {
-                                        iCount += Convert.ToInt32(e_1.count);
+                                        iCount += Convert.ToInt32(member.count);
                                         continue;
                                     }
                                     else
                                     {
-                                        int iV = iCount + Convert.ToInt32(e_1.count) - count_1;
-                                        // If iV equals the row's own count, the master total was
-                                        // met exactly before this row. The row is then added whole
-                                        // and stays flagged as a full row.
-                                        if (Convert.ToInt32(e_1.count) != iV)
+                                        int remainder = iCount + Convert.ToInt32(member.count) - masterCount;
+                                        // If remainder equals the row's own count, the master
+                                        // total was met exactly before this row. The row is then
+                                        // added whole and stays flagged as a full row.
+                                        if (Convert.ToInt32(member.count) != remainder)
                                         {
-                                            e_1.count = iV.ToString();
-                                            flag_1 = false;
+                                            member.count = remainder.ToString();
+                                            isWholeRow = false;
                                         }
                                         // Once one row has crossed the master total, every later
                                         // row in the group is added without further subtraction.
-                                        flag_2 = false;
+                                        isSubtracting = false;
                                     }
                                 }
                                 // A size reference is attached only when the part symbol appears
                                 // in the symbol map. Otherwise sizeRef keeps its CSV value.
-                                if (this.mapSymble2Size.ContainsKey(e_1.PSymble))
+                                if (this.mapSymble2Size.ContainsKey(member.PSymble))
                                 {
-                                    e_1.sizeRef = this.mapSymble2Size[e_1.PSymble];
+                                    member.sizeRef = this.mapSymble2Size[member.PSymble];
                                 }
-                                AddObjToMaster(e_1, flag_1);
-                                listDupItem.Add(e_1);
+                                AddObjToMaster(member, isWholeRow);
+                                listDupItem.Add(member);
                             }
                         }
                         else
                         {
                             // The master already covers the group, so its rows are only marked as
                             // handled and produce no output.
-                            foreach (var e_1 in listMi_1)
+                            foreach (var member in listGroup)
                             {
-                                e_1.flag = true;
+                                member.flag = true;
                             }
                         }
                     }
@@ -175,7 +175,7 @@ namespace DxfFileExtrator
                     {
                         // The row itself always meets these conditions, so the list holds at least
                         // csvObj.
-                        List<CsvEntity> listMi_1 = listDupItem.Where(e => e.materal == csvObj.materal &&
+                        List<CsvEntity> listGroup = listDupItem.Where(e => e.materal == csvObj.materal &&
                         e.dataName == csvObj.dataName &&
                         (!this.checkBoxTatekata.Checked || e.Tataketa == csvObj.Tataketa) &&
                         (!this.checkBoxShipTo.Checked || e.shipTo == csvObj.shipTo) &&
@@ -186,18 +186,18 @@ namespace DxfFileExtrator
                         (!this.checkBoxKoku.Checked || e.Koku == csvObj.Koku)).ToList();
                         OutputObj obj = new OutputObj();
 
-                        if (listMi_1.Count > 0)
+                        if (listGroup.Count > 0)
                         {
                             int iCount = 0;
-                            foreach (var e_1 in listMi_1)
+                            foreach (var member in listGroup)
                             {
                                 System.Windows.Forms.Application.DoEvents();
-                                e_1.flag2 = true;
-                                iCount += Convert.ToInt32(e_1.count);
+                                member.flag2 = true;
+                                iCount += Convert.ToInt32(member.count);
 
                                 //同じ部材データ記録
-                                obj.guidOfMaster = e_1.guidOfMaster;
-                                obj.baseObj.Add(e_1.baseObj);
+                                obj.guidOfMaster = member.guidOfMaster;
+                                obj.baseObj.Add(member.baseObj);
                             }
                             // The group total overwrites csvObj.count. That total is what becomes
                             // obj.count below.
@@ -210,7 +210,7 @@ namespace DxfFileExtrator
                         }
 
                         //データを加工して、エクセルに登録する
-                        OutputObj child_render = null;
+                        OutputObj childObj = null;
                         {
                             Console.WriteLine(csvObj.dataName);
                             Console.WriteLine(csvObj.PartName);
@@ -517,8 +517,8 @@ namespace DxfFileExtrator
                             if (csvObj.PartName.Contains("ｽﾌﾟﾗｲｽ") && csvObj.dataName.Contains("-ｳｪﾌﾞ"))
                             {
                                 obj.HasSummary = true;
-                                var sDfameName = csvObj.dataName.Replace("-ｳｪﾌﾞ", "");
-                                this.listDataNameHasSummary.Add(sDfameName);
+                                var sBaseDataName = csvObj.dataName.Replace("-ｳｪﾌﾞ", "");
+                                this.listDataNameHasSummary.Add(sBaseDataName);
                             }
                             else
                             {
@@ -538,26 +538,26 @@ namespace DxfFileExtrator
                                 {
                                     // The copy is taken here, after all flags are set and before
                                     // the sizes and the "-U" suffix are applied.
-                                    child_render = new OutputObj(obj);
+                                    childObj = new OutputObj(obj);
                                     double parent = 0;
                                     double child = 0;
 
                                     obj.sizeHight = Convert.ToDouble(items[1]);
                                     obj.sizeWidth = Convert.ToDouble(csvObj.Length);
 
-                                    child_render.sizeWidth = Convert.ToDouble(csvObj.Length);
+                                    childObj.sizeWidth = Convert.ToDouble(csvObj.Length);
 
                                     parent = Convert.ToDouble(items[3]);
                                     child = Convert.ToDouble(items[2]);
 
-                                    child_render.sizeHight =
+                                    childObj.sizeHight =
                                     Convert.ToDouble(items[0]) -
                                         Convert.ToDouble(items[3]);
 
                                     obj.ItaHeight = parent;
-                                    child_render.ItaHeight = child;
+                                    childObj.ItaHeight = child;
 
-                                    child_render.dataName = child_render.dataName + "-W";
+                                    childObj.dataName = childObj.dataName + "-W";
                                     obj.dataName = obj.dataName + "-U";
 
                                     if (!bExclude)
@@ -574,9 +574,9 @@ namespace DxfFileExtrator
                                                 {
                                                     obj.Kkaisaki = true;
                                                 }
-                                                if (child_render.ItaHeight >= Convert.ToDouble(this.textBoxItaheight.Text))
+                                                if (childObj.ItaHeight >= Convert.ToDouble(this.textBoxItaheight.Text))
                                                 {
-                                                    child_render.Kkaisaki = true;
+                                                    childObj.Kkaisaki = true;
                                                 }
                                             }
                                         }
@@ -614,9 +614,9 @@ namespace DxfFileExtrator
                             }
 
                             output.Add(obj);
-                            if (child_render != null)
+                            if (childObj != null)
                             {
-                                output.Add(child_render);
+                                output.Add(childObj);
                             }
                         }
                     }
@@ -666,32 +666,32 @@ namespace DxfFileExtrator
         {
             List<GroupData> listGroupData = new List<GroupData>();
 
-            DxfFile listObj = DxfFile.Load(this.sCadFileName);
+            DxfFile dxfFile = DxfFile.Load(this.sCadFileName);
 
-            listGroupData = this.GroupingData(listObj);
+            listGroupData = this.GroupingData(dxfFile);
 
             //中のモノをすべてグールプ中移す
-            foreach (var entity in listObj.Entities)
+            foreach (var entity in dxfFile.Entities)
             {
                 System.Windows.Forms.Application.DoEvents();
                 if (entity.EntityType == DxfEntityType.Text)
                 {
                     //ツレキスト
-                    var m_Text = (DxfText)entity;
-                    Console.WriteLine(m_Text.Value.ToString());
+                    var dxfText = (DxfText)entity;
+                    Console.WriteLine(dxfText.Value.ToString());
 
                     //ツレキ入力チェック
-                    if (m_Text.Value.Contains("<") && m_Text.Value.Contains(">"))
+                    if (dxfText.Value.Contains("<") && dxfText.Value.Contains(">"))
                     {
-                        var value = m_Text.Value.Replace("M=", "");
+                        var value = dxfText.Value.Replace("M=", "");
                         value = value.Replace("<", "");
                         value = value.Replace(">", "");
 
                         this.listDataNameResult.Add(new ResultObj(value));
                     }
-                    else if (m_Text.Value.Contains("M="))
+                    else if (dxfText.Value.Contains("M="))
                     {
-                        this.listDataNameResult.Add(new ResultObj(m_Text.Value.Replace("M=", "")));
+                        this.listDataNameResult.Add(new ResultObj(dxfText.Value.Replace("M=", "")));
                     }
 
                     foreach (var objData in listGroupData)
@@ -699,18 +699,18 @@ namespace DxfFileExtrator
                         System.Windows.Forms.Application.DoEvents();
                         // The break means a text inside overlapping regions belongs only to the
                         // first one listed.
-                        if (this.IsPointInsideRegion(objData, m_Text))
+                        if (this.IsPointInsideRegion(objData, dxfText))
                         {
-                            objData.listAllText.Add(m_Text);
-                            objData.dxfGroupItem.Add(m_Text);
+                            objData.listAllText.Add(dxfText);
+                            objData.dxfGroupItem.Add(dxfText);
                             // Non-empty texts on a layer whose name contains "ボルト" are also kept
                             // as bolt texts. In the region loop below, such texts are skipped for
                             // count, name and material.
-                            if (m_Text.Layer.Contains("ボルト"))
+                            if (dxfText.Layer.Contains("ボルト"))
                             {
-                                if (!string.IsNullOrEmpty(m_Text.Value))
+                                if (!string.IsNullOrEmpty(dxfText.Value))
                                 {
-                                    objData.listbolttext.Add(m_Text);
+                                    objData.listbolttext.Add(dxfText);
                                 }
                             }
                             break;

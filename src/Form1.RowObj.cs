@@ -29,11 +29,11 @@ namespace DxfFileExtrator
             public String Height;
             public String Width;
             public String count;
-            public String Make;
+            public String Mage;
             public String Short;
             public String Hole;
             public String Kaisaki;
-            public String MeiKi;
+            public String Meki;
             public String Nuki;
             public String weight;
             public string PartName;

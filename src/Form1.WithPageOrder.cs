@@ -37,8 +37,8 @@ namespace DxfFileExtrator
             using (var package = new ExcelPackage(existingFile, fileTemplate))
             {
                 var sheet = package.Workbook.Worksheets.First();
-                var Overlapping = 0;
-                var ErpRowOfBeamGroup = 0;
+                var current_row_no = 0;
+                var current_row = 0;
                 // Starts the call on a fresh page. The row set here is recomputed per part list
                 // further down before any cell is written.
                 if (bNewPage)
@@ -46,8 +46,8 @@ namespace DxfFileExtrator
                     PageNo++;
                     outputPageNo++;
                     AddNewPage();
-                    ErpRowOfBeamGroup = (totalpage - 1) * ROW_IN_ONEPAGE;
-                    Overlapping = 0;
+                    current_row = (totalpage - 1) * ROW_IN_ONEPAGE;
+                    current_row_no = 0;
                 }
                 // The page number typed by the user replaces the printed number only while it is
                 // still 1. A value that is not an integer gives 0, as in the saved file's name.
@@ -361,11 +361,11 @@ namespace DxfFileExtrator
                     // The first grid row of page PageNo. For example, with PageNo 3 the rows begin
                     // at START_ROW + 2 * ROW_IN_ONEPAGE. Every header and data offset below is
                     // relative to this row.
-                    ErpRowOfBeamGroup = START_ROW + ((PageNo - 1) * ROW_IN_ONEPAGE);
+                    current_row = START_ROW + ((PageNo - 1) * ROW_IN_ONEPAGE);
                     bool firstRow = true;
-                    // Overlapping counts the data rows used on the current page; a page holds at
-                    // most 28.
-                    Overlapping = 0;
+                    // current_row_no counts the data rows used on the current page; a page
+                    // holds at most 28.
+                    current_row_no = 0;
                     var cutprefixcurr = String.Empty;
                     foreach (OutputObj obj in orderedQuery)
                     {
@@ -394,13 +394,13 @@ namespace DxfFileExtrator
                                 // group starts on a new page. For example, 20 rows used + 8 of the
                                 // same name + 1 = 29 > 28, so a new page begins.
                                 var samecount = GetSameDataNameCount(orderedQuery, obj.dataName);
-                                if (Overlapping + samecount + 1 > 28)
+                                if (current_row_no + samecount + 1 > 28)
                                 {
                                     PageNo++;
                                     outputPageNo++;
                                     AddNewPage();
-                                    ErpRowOfBeamGroup = START_ROW + (PageNo - 1) * ROW_IN_ONEPAGE;
-                                    Overlapping = 0;
+                                    current_row = START_ROW + (PageNo - 1) * ROW_IN_ONEPAGE;
+                                    current_row_no = 0;
                                 }
                             }
                         }
@@ -410,15 +410,15 @@ namespace DxfFileExtrator
                         // The first row placed in this list never forces a break, because no
                         // header values have been recorded yet. Nor does a row on a page just begun
                         // above.
-                        if (!firstRow && Overlapping != 0)
+                        if (!firstRow && current_row_no != 0)
                         {
                             if (fromcsv)
                             {
                                 // For CSV data, only the keys whose boxes are checked split pages.
                                 // A row with a summary needs two rows, so it breaks one row
                                 // earlier. For example, 27 used + 1 = 28, so a new page begins.
-                                if (Overlapping >= 28
-                                    || obj.HasSummary && Overlapping + 1 >= 28
+                                if (current_row_no >= 28
+                                    || obj.HasSummary && current_row_no + 1 >= 28
                                     || checkBoxTatekata.Checked && takekata != obj.takekata
                                     || checkBoxShipTo.Checked && shipto != obj.shipto
                                     || checkBoxCategory.Checked && Category != obj.Category
@@ -431,8 +431,8 @@ namespace DxfFileExtrator
                                     PageNo++;
                                     outputPageNo++;
                                     AddNewPage();
-                                    ErpRowOfBeamGroup = START_ROW + (PageNo - 1) * ROW_IN_ONEPAGE;
-                                    Overlapping = 0;
+                                    current_row = START_ROW + (PageNo - 1) * ROW_IN_ONEPAGE;
+                                    current_row_no = 0;
                                 }
                             }
                             else
@@ -440,8 +440,8 @@ namespace DxfFileExtrator
                                 // For drawing data, ship-to, category, paint and group always
                                 // split pages, whatever the checkboxes say. Takekata, size and
                                 // koku never split pages here.
-                                if (Overlapping >= 28
-                                    || obj.HasSummary && Overlapping + 1 >= 28
+                                if (current_row_no >= 28
+                                    || obj.HasSummary && current_row_no + 1 >= 28
                                     || shipto != obj.shipto
                                     || Category != obj.Category
                                     || paintName != obj.paintName
@@ -451,8 +451,8 @@ namespace DxfFileExtrator
                                     PageNo++;
                                     outputPageNo++;
                                     AddNewPage();
-                                    ErpRowOfBeamGroup = START_ROW + (PageNo - 1) * ROW_IN_ONEPAGE;
-                                    Overlapping = 0;
+                                    current_row = START_ROW + (PageNo - 1) * ROW_IN_ONEPAGE;
+                                    current_row_no = 0;
                                 }
                             }
                         }
@@ -460,29 +460,29 @@ namespace DxfFileExtrator
                         // Header fields are written only for the first row of each page and are
                         // taken from that row's object. The same values become the comparison
                         // baseline for page breaks.
-                        if (Overlapping == 0)
+                        if (current_row_no == 0)
                         {
                             Console.WriteLine("符号:" + obj.PageNoPrefix);
-                            worksheet[ErpRowOfBeamGroup + 2 - 1, 1] = obj.PageNoPrefix; //符号
+                            worksheet[current_row + 2 - 1, 1] = obj.PageNoPrefix; //符号
                             // The printed page number can differ from PageNo, because it may start
                             // from the number the user typed.
-                            worksheet[ErpRowOfBeamGroup + 2 - 1, 2] = outputPageNo;
-                            worksheet[ErpRowOfBeamGroup + 2 - 1, 16] = DateTime.Now.ToShortDateString();
-                            worksheet[ErpRowOfBeamGroup + 3 - 1, 16] = obj.sMgrNo;
-                            worksheet[ErpRowOfBeamGroup + 5 - 1, 2] = obj.shortName;
-                            worksheet[ErpRowOfBeamGroup + 5 - 1, 7] = obj.takekata;
-                            worksheet[ErpRowOfBeamGroup + 5 - 1, 11] = obj.shipto;
-                            worksheet[ErpRowOfBeamGroup + 6 - 1, 7] = obj.Category;
-                            worksheet[ErpRowOfBeamGroup + 6 - 1, 1] = obj.sizeRefence;
-                            worksheet[ErpRowOfBeamGroup + 6 - 1, 11] = obj.paintName;
-                            worksheet[ErpRowOfBeamGroup + 8 - 1, 2] = obj.JobNo;
-                            worksheet[ErpRowOfBeamGroup + 8 - 1, 6] = obj.JobName;
-                            worksheet[ErpRowOfBeamGroup + 9 - 1, 2] = obj.JobSymble;
-                            worksheet[ErpRowOfBeamGroup + 9 - 1, 6] = obj.JobDetail;
-                            worksheet[ErpRowOfBeamGroup + 5 - 1, 17] = obj.Tantao;
-                            worksheet[ErpRowOfBeamGroup + 9 - 1, 17] = obj.Group;
-                            worksheet[ErpRowOfBeamGroup + 8 - 1, 13] = obj.releaseDate;
-                            worksheet[ErpRowOfBeamGroup + 8 - 1, 15] = obj.Koku;
+                            worksheet[current_row + 2 - 1, 2] = outputPageNo;
+                            worksheet[current_row + 2 - 1, 16] = DateTime.Now.ToShortDateString();
+                            worksheet[current_row + 3 - 1, 16] = obj.sMgrNo;
+                            worksheet[current_row + 5 - 1, 2] = obj.shortName;
+                            worksheet[current_row + 5 - 1, 7] = obj.takekata;
+                            worksheet[current_row + 5 - 1, 11] = obj.shipto;
+                            worksheet[current_row + 6 - 1, 7] = obj.Category;
+                            worksheet[current_row + 6 - 1, 1] = obj.sizeRefence;
+                            worksheet[current_row + 6 - 1, 11] = obj.paintName;
+                            worksheet[current_row + 8 - 1, 2] = obj.JobNo;
+                            worksheet[current_row + 8 - 1, 6] = obj.JobName;
+                            worksheet[current_row + 9 - 1, 2] = obj.JobSymble;
+                            worksheet[current_row + 9 - 1, 6] = obj.JobDetail;
+                            worksheet[current_row + 5 - 1, 17] = obj.Tantao;
+                            worksheet[current_row + 9 - 1, 17] = obj.Group;
+                            worksheet[current_row + 8 - 1, 13] = obj.releaseDate;
+                            worksheet[current_row + 8 - 1, 15] = obj.Koku;
 
                             takekata = obj.takekata;
                             shipto = obj.shipto;
@@ -495,95 +495,95 @@ namespace DxfFileExtrator
                             firstRow = false;
                         }
                         Console.WriteLine("符号:" + obj.dataName);
-                        Console.WriteLine("Row " + (ErpRowOfBeamGroup + 12 - 1).ToString());//符合
-                        worksheet[ErpRowOfBeamGroup + 12 - 1, 1] = obj.dataName; //符号
+                        Console.WriteLine("Row " + (current_row + 12 - 1).ToString());//符合
+                        worksheet[current_row + 12 - 1, 1] = obj.dataName; //符号
                         Console.WriteLine("材質:" + obj.materal);
                         // Dots are removed from the material text in the cell only; the compared
                         // value keeps them. For example, "A.B" is shown as "AB".
-                        worksheet[ErpRowOfBeamGroup + 12 - 1, 2] = obj.materal.Replace(".", "");//材質
+                        worksheet[current_row + 12 - 1, 2] = obj.materal.Replace(".", "");//材質
                         Console.WriteLine("板厚:" + obj.ItaHeight.ToString());
-                        worksheet[ErpRowOfBeamGroup + 12 - 1, 3] = obj.ItaHeight;//板厚
+                        worksheet[current_row + 12 - 1, 3] = obj.ItaHeight;//板厚
                         Console.WriteLine("寸法情報１:" + obj.sizeHight.ToString());
                         // Rounds halves away from zero, so 12.5 becomes 13 rather than the
                         // banker's-rounding result of 12.
                         var sizeHight = (int)Math.Round(obj.sizeHight, MidpointRounding.AwayFromZero);
-                        worksheet[ErpRowOfBeamGroup + 12 - 1, 5] = sizeHight;//寸法情報１
+                        worksheet[current_row + 12 - 1, 5] = sizeHight;//寸法情報１
                         Console.WriteLine("寸法情報２:" + obj.sizeWidth.ToString());
                         var sizeWidth = (int)Math.Round(obj.sizeWidth, MidpointRounding.AwayFromZero);
-                        worksheet[ErpRowOfBeamGroup + 12 - 1, 7] = sizeWidth;//寸法情報２
+                        worksheet[current_row + 12 - 1, 7] = sizeWidth;//寸法情報２
                         Console.WriteLine("枚: " + obj.count.ToString());
-                        worksheet[ErpRowOfBeamGroup + 12 - 1, 8] = obj.count;//枚数
+                        worksheet[current_row + 12 - 1, 8] = obj.count;//枚数
                         if (obj.mage)
                         {
-                            worksheet[ErpRowOfBeamGroup + 12 - 1, 9] = "〇";//曲げ加工
+                            worksheet[current_row + 12 - 1, 9] = "〇";//曲げ加工
                         }
                         if (obj.boltshort)
                         {
-                            worksheet[ErpRowOfBeamGroup + 12 - 1, 10] = "〇";//長穴
+                            worksheet[current_row + 12 - 1, 10] = "〇";//長穴
                         }
                         Console.WriteLine("穴    :" + obj.hasHole.ToString());
                         if (obj.hasHole)
                         {
-                            worksheet[ErpRowOfBeamGroup + 12 - 1, 11] = "〇";//穴
+                            worksheet[current_row + 12 - 1, 11] = "〇";//穴
                         }
                         Console.WriteLine("開先    :" + obj.Kkaisaki.ToString());
                         if (obj.Kkaisaki)
                         {
-                            worksheet[ErpRowOfBeamGroup + 12 - 1, 12] = "〇";//開先
+                            worksheet[current_row + 12 - 1, 12] = "〇";//開先
                         }
-                        worksheet[ErpRowOfBeamGroup + 12 - 1, 13] = obj.Meki; //メキ
+                        worksheet[current_row + 12 - 1, 13] = obj.Meki; //メキ
                         if (obj.Nuke)
                         {
-                            worksheet[ErpRowOfBeamGroup + 12 - 1, 14] = "〇"; //抜け
+                            worksheet[current_row + 12 - 1, 14] = "〇"; //抜け
                         }
-                        worksheet[ErpRowOfBeamGroup + 12 - 1, 16] = obj.PartName;  //備考
-                        worksheet[ErpRowOfBeamGroup + 12 - 1, 17] = obj.remark;  //備考
+                        worksheet[current_row + 12 - 1, 16] = obj.PartName;  //備考
+                        worksheet[current_row + 12 - 1, 17] = obj.remark;  //備考
                         // A summary line is written into the next grid row. Its cells are blanked
                         // and the count column shows half the count with the 箇所 suffix; for
                         // example, a count of 6 is shown as "3箇所".
                         if (obj.HasSummary)
                         {
                             Console.WriteLine("符号:" + obj.dataName);
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 1] = "";
+                            worksheet[current_row + 1 + 12 - 1, 1] = "";
                             Console.WriteLine("材質:" + obj.materal);
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 2] = "";
+                            worksheet[current_row + 1 + 12 - 1, 2] = "";
                             Console.WriteLine("板厚:" + obj.ItaHeight.ToString());
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 3] = "";
+                            worksheet[current_row + 1 + 12 - 1, 3] = "";
                             Console.WriteLine("寸法情報１:" + obj.sizeHight.ToString());
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 5] = "";
+                            worksheet[current_row + 1 + 12 - 1, 5] = "";
                             Console.WriteLine("寸法情報２:" + obj.sizeWidth.ToString());
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 7] = "";
+                            worksheet[current_row + 1 + 12 - 1, 7] = "";
                             Console.WriteLine("枚: " + (obj.count / 2).ToString());
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 8] = (obj.count/2).ToString() + "箇所";
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 9] = "";
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 10] = "";
+                            worksheet[current_row + 1 + 12 - 1, 8] = (obj.count/2).ToString() + "箇所";
+                            worksheet[current_row + 1 + 12 - 1, 9] = "";
+                            worksheet[current_row + 1 + 12 - 1, 10] = "";
                             Console.WriteLine("穴    :" + obj.hasHole.ToString());
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 11] = ""; ;//穴
+                            worksheet[current_row + 1 + 12 - 1, 11] = ""; ;//穴
                             Console.WriteLine("開先    :" + obj.Kkaisaki.ToString());
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 12] = "";//開先
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 13] = ""; //メキ
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 16] = "";  //備考
-                            worksheet[ErpRowOfBeamGroup + 1 + 12 - 1, 17] = "";  //備考
+                            worksheet[current_row + 1 + 12 - 1, 12] = "";//開先
+                            worksheet[current_row + 1 + 12 - 1, 13] = ""; //メキ
+                            worksheet[current_row + 1 + 12 - 1, 16] = "";  //備考
+                            worksheet[current_row + 1 + 12 - 1, 17] = "";  //備考
                         }
-                        Overlapping++;
+                        current_row_no++;
 
                         // Records whether each data row came from CSV. The first entry for a row
                         // is kept and later ones are ignored.
-                        if (!mapRow2Source.ContainsKey(ErpRowOfBeamGroup + 12 - 1))
+                        if (!mapRow2Source.ContainsKey(current_row + 12 - 1))
                         {
-                            mapRow2Source.Add(ErpRowOfBeamGroup + 12 - 1, fromcsv);
+                            mapRow2Source.Add(current_row + 12 - 1, fromcsv);
                         }
 
                         // Links each data row to a copy of its source records. Those records'
                         // master entries get the page label made of the prefix box text and the
                         // printed page number.
-                        if (!mapRow2Base.ContainsKey(ErpRowOfBeamGroup + 12 - 1))
+                        if (!mapRow2Base.ContainsKey(current_row + 12 - 1))
                         {
                             if (obj.baseObj != null)
                             {
                                 List<CsvBaseObj> listbase = new List<CsvBaseObj>();
                                 listbase.AddRange(obj.baseObj);
-                                mapRow2Base.Add(ErpRowOfBeamGroup + 12 - 1, listbase);
+                                mapRow2Base.Add(current_row + 12 - 1, listbase);
 
                                 foreach (var baseobj in listbase)
                                 {
@@ -600,12 +600,12 @@ namespace DxfFileExtrator
 
                         // Moves to the next data row. A summary uses one more row and counts one
                         // more toward the 28-row limit.
-                        ErpRowOfBeamGroup++;
+                        current_row++;
 
                         if (obj.HasSummary)
                         {
-                            ErpRowOfBeamGroup++;
-                            Overlapping++;
+                            current_row++;
+                            current_row_no++;
                         }
                         Console.WriteLine("--------------------");
 
@@ -620,8 +620,8 @@ namespace DxfFileExtrator
                         PageNo++;
                         outputPageNo++;
                         AddNewPage();
-                        ErpRowOfBeamGroup = (totalpage - 1) * ROW_IN_ONEPAGE;
-                        Overlapping = 0;
+                        current_row = (totalpage - 1) * ROW_IN_ONEPAGE;
+                        current_row_no = 0;
                     }
                 }
             }

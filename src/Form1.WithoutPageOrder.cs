@@ -77,8 +77,8 @@ namespace DxfFileExtrator
 
 
                 //ソート準備
-                var OrderCritieaDictionary = new Dictionary<string, Func<OutputObj, IComparable>>();
-                var OrderedCritierList = new List<string>();
+                var OrderCriteriaDictionary = new Dictionary<string, Func<OutputObj, IComparable>>();
+                var OrderedCriteriaList = new List<string>();
 
 
                 // The order of these checks fixes the sort priority: takekata, then shipto,
@@ -87,48 +87,48 @@ namespace DxfFileExtrator
                 // other.
                 if(checkBoxTatekata.Checked)
                 {
-                    OrderCritieaDictionary.Add("takekata", item => item.takekata);
-                    OrderedCritierList.Add("takekata");
+                    OrderCriteriaDictionary.Add("takekata", item => item.takekata);
+                    OrderedCriteriaList.Add("takekata");
                 }
                 if(checkBoxShipTo.Checked)
                 {
-                    OrderCritieaDictionary.Add("shipto", item => item.shipto);
-                    OrderedCritierList.Add("shipto");
+                    OrderCriteriaDictionary.Add("shipto", item => item.shipto);
+                    OrderedCriteriaList.Add("shipto");
                 }
                 if (checkBoxCategory.Checked)
                 {
-                    OrderCritieaDictionary.Add("Category", item => item.Category);
-                    OrderedCritierList.Add("Category");
+                    OrderCriteriaDictionary.Add("Category", item => item.Category);
+                    OrderedCriteriaList.Add("Category");
                 }
                 if (checkBoxPaint.Checked)
                 {
-                    OrderCritieaDictionary.Add("paintName", item => item.paintName);
-                    OrderedCritierList.Add("paintName");
+                    OrderCriteriaDictionary.Add("paintName", item => item.paintName);
+                    OrderedCriteriaList.Add("paintName");
                 }
                 if (checkBoxGroup.Checked)
                 {
-                    OrderCritieaDictionary.Add("Group", item => item.Group);
-                    OrderedCritierList.Add("Group");
+                    OrderCriteriaDictionary.Add("Group", item => item.Group);
+                    OrderedCriteriaList.Add("Group");
                 }
                 if (checkBoxSize.Checked)
                 {
-                    OrderCritieaDictionary.Add("sizeRefence", item => item.sizeRefence);
-                    OrderedCritierList.Add("sizeRefence");
+                    OrderCriteriaDictionary.Add("sizeRefence", item => item.sizeRefence);
+                    OrderedCriteriaList.Add("sizeRefence");
                 }
                 if (checkBoxKoku.Checked)
                 {
-                    OrderCritieaDictionary.Add("Koku", item => item.Koku);
-                    OrderedCritierList.Add("Koku");
+                    OrderCriteriaDictionary.Add("Koku", item => item.Koku);
+                    OrderedCriteriaList.Add("Koku");
                 }
                 if (WithMateralPage)
                 {
-                    OrderCritieaDictionary.Add("materal", item => item.materal);
-                    OrderedCritierList.Add("materal");
+                    OrderCriteriaDictionary.Add("materal", item => item.materal);
+                    OrderedCriteriaList.Add("materal");
 
                 }
                 // At most eight keys can be added, so count always falls in cases 0 to 8 and
                 // detailList is never left null by the default branch.
-                int count = OrderedCritierList.Count();
+                int count = OrderedCriteriaList.Count();
 
                 List<OutputObj> detailList = null;
 
@@ -142,43 +142,43 @@ namespace DxfFileExtrator
                             detailList = objList.OrderBy(x => x.dataName, new CustomComparer()).ToList();
                             break;
                         case 1:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(x => x.dataName, new CustomComparer()).ToList();
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(x => x.dataName, new CustomComparer()).ToList();
                             break;
                         case 2:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]]).ThenBy(x => x.dataName, new CustomComparer()).ToList();
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]]).ThenBy(x => x.dataName, new CustomComparer()).ToList();
                             break;
                         case 3:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[2]]).ThenBy(x => x.dataName, new CustomComparer()).ToList();
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[2]]).ThenBy(x => x.dataName, new CustomComparer()).ToList();
                             break;
                         case 4:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[2]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[3]]).ThenBy(x => x.dataName, new CustomComparer()).ToList();
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[2]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[3]]).ThenBy(x => x.dataName, new CustomComparer()).ToList();
                             break;
                         case 5:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[2]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[3]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[4]]).ThenBy(x => x.dataName, new CustomComparer()).ToList();
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[2]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[3]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[4]]).ThenBy(x => x.dataName, new CustomComparer()).ToList();
                             break;
                         case 6:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[2]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[3]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[4]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[5]])
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[2]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[3]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[4]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[5]])
 
                                 .ThenBy(x => x.dataName, new CustomComparer()).ToList();
                             break;
                         case 7:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[2]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[3]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[4]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[5]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[6]])
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[2]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[3]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[4]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[5]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[6]])
                                 .ThenBy(x => x.dataName, new CustomComparer()).ToList();
                             break;
                         case 8:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[2]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[3]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[4]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[5]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[6]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[7]])
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[2]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[3]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[4]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[5]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[6]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[7]])
                                 .ThenBy(x => x.dataName, new CustomComparer()).ToList();
                             break;
                         default:
@@ -197,47 +197,47 @@ namespace DxfFileExtrator
                             detailList = objList.OrderBy(x => x.innerDataName1, new CustomComparer()).ThenBy(y=>y.innerDataNameFlag).ThenBy(z=>z.innerDataName2, new CustomComparer()).ToList();
                             break;
                         case 1:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(x => x.innerDataName1, new CustomComparer()).ThenBy(y=>y.innerDataNameFlag).ThenBy(z => z.innerDataName2, new CustomComparer()).ToList();
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(x => x.innerDataName1, new CustomComparer()).ThenBy(y=>y.innerDataNameFlag).ThenBy(z => z.innerDataName2, new CustomComparer()).ToList();
                             break;
                         case 2:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
                                 .ThenBy(x => x.innerDataName1, new CustomComparer()).ThenBy(y => y.innerDataNameFlag).ThenBy(z => z.innerDataName2, new CustomComparer()).ToList();
                             break;
                         case 3:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[2]]).
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[2]]).
                                 ThenBy(x => x.innerDataName1, new CustomComparer()).ThenBy(y => y.innerDataNameFlag).ThenBy(z => z.innerDataName2, new CustomComparer()).ToList();
                             break;
                         case 4:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[2]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[3]]).
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[2]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[3]]).
                                 ThenBy(x => x.innerDataName1, new CustomComparer()).ThenBy(y => y.innerDataNameFlag).ThenBy(z => z.innerDataName2, new CustomComparer()).ToList();
                             break;
                         case 5:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[2]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[3]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[4]]).
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[2]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[3]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[4]]).
                                 ThenBy(x => x.innerDataName1, new CustomComparer()).ThenBy(y => y.innerDataNameFlag).ThenBy(z => z.innerDataName2, new CustomComparer()).ToList();
                             break;
                         case 6:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[2]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[3]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[4]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[5]])
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[2]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[3]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[4]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[5]])
 
                                 .ThenBy(x => x.innerDataName1, new CustomComparer()).ThenBy(y => y.innerDataNameFlag).ThenBy(z => z.innerDataName2, new CustomComparer()).ToList();
                             break;
                         case 7:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[2]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[3]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[4]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[5]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[6]])
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[2]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[3]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[4]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[5]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[6]])
                                 .ThenBy(x => x.innerDataName1, new CustomComparer()).ThenBy(y => y.innerDataNameFlag).ThenBy(z => z.innerDataName2, new CustomComparer()).ToList();
                             break;
                         case 8:
-                            detailList = objList.OrderBy(OrderCritieaDictionary[OrderedCritierList[0]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[1]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[2]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[3]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[4]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[5]])
-                                .ThenBy(OrderCritieaDictionary[OrderedCritierList[6]]).ThenBy(OrderCritieaDictionary[OrderedCritierList[7]])
+                            detailList = objList.OrderBy(OrderCriteriaDictionary[OrderedCriteriaList[0]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[1]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[2]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[3]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[4]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[5]])
+                                .ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[6]]).ThenBy(OrderCriteriaDictionary[OrderedCriteriaList[7]])
                                 .ThenBy(x => x.innerDataName1, new CustomComparer()).ThenBy(y => y.innerDataNameFlag).ThenBy(z => z.innerDataName2, new CustomComparer()).ToList();
                             break;
                         default:
@@ -248,7 +248,7 @@ namespace DxfFileExtrator
 
 
 
-                String lastShortName = "";
+                String lastShipTo = "";
                 String lastTakekata = "";
                 String lastCategory = "";
                 String lastPaintColor = "";
@@ -328,7 +328,7 @@ namespace DxfFileExtrator
                             if (current_row_no >= 28 || 
                                         (item.HasSummary && current_row_no + 1 >= 28) ||
                                         (checkBoxTatekata.Checked && lastTakekata != item.takekata)
-                                        || (checkBoxShipTo.Checked && lastShortName != item.shipto)
+                                        || (checkBoxShipTo.Checked && lastShipTo != item.shipto)
                                         || (checkBoxCategory.Checked && lastCategory != item.Category)
                                         || (checkBoxPaint.Checked && lastPaintColor != item.paintName)
                                         || (checkBoxGroup.Checked && lastGroup != item.Group)
@@ -357,7 +357,7 @@ namespace DxfFileExtrator
                             // only.
                             if (current_row_no >= 28 ||
                                         (item.HasSummary && current_row_no + 1 >= 28) ||
-                                        (lastShortName != item.shipto)
+                                        (lastShipTo != item.shipto)
                                         || (lastCategory != item.Category)
                                         || (lastPaintColor != item.paintName)
                                         || (lastGroup != item.Group)
@@ -407,7 +407,7 @@ namespace DxfFileExtrator
                         ws[current_row + 8 - 1, 13] = item.releaseDate; //発送日
                         ws[current_row + 8 - 1, 15] = item.Koku; //行き先
                         lastTakekata = item.takekata;
-                        lastShortName = item.shipto;
+                        lastShipTo = item.shipto;
                         lastCategory = item.Category;
                         lastPaintColor = item.paintName;
                         lastGroup = item.Group;

@@ -43,7 +43,7 @@ namespace DxfFileExtrator
         private ExcelWorksheet excelWorksheet1;
         private bool checkAllPage = false;
         private bool checkAllCompare = true;
-        private PartialGrid contentOfTemplae;
+        private PartialGrid contentOfTemplate;
 
         private IContainer components;
         private TextBox textBox1;
@@ -199,7 +199,7 @@ namespace DxfFileExtrator
             excelWorksheet1 = excelWorkBook1.Worksheets.First();
             // This range must be taken after InitGridControl has loaded the template into
             // workbook. Otherwise it would come from an empty sheet.
-            contentOfTemplae = workbook.Worksheets[0].GetPartialGrid("A1:AE41");
+            contentOfTemplate = workbook.Worksheets[0].GetPartialGrid("A1:AE41");
         }
 
         #region event
