@@ -23,7 +23,7 @@ namespace DxfFileExtrator
             if(groupData.IsPolyLineBox)
             {
                 // The text position is tested as it is, with its fractions.
-                isInside = groupData.gp.IsVisible(new System.Drawing.PointF((float)textObj.Location.X, (float)textObj.Location.Y));
+                isInside = groupData.gp.IsVisible(new PointF((float)textObj.Location.X, (float)textObj.Location.Y));
 
                 //グラフィックスパスのIsVisibleは指定した座標が、グラフィックスパスの描画範囲内にあればTrue、そうでなければFalseを返します。
             }

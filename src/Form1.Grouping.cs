@@ -25,15 +25,6 @@ namespace DxfFileExtrator
     {
         private void ImportFromCsv(ExcelPackage excelPackage)
         {
-            ExcelTextFormat excelTextFormat = new ExcelTextFormat();
-            excelTextFormat.Delimiter = ',';
-            excelTextFormat.Culture = new CultureInfo(Thread.CurrentThread.CurrentCulture.ToString());
-            excelTextFormat.Culture.DateTimeFormat.ShortDatePattern = "dd-mm-yyyy";
-            // The Shift-JIS encoding must be available to Encoding.GetEncoding on the running
-            // framework. The text format built here is not passed to the load below.
-            excelTextFormat.Encoding = Encoding.GetEncoding("shift-jis");
-
-            FileInfo excelFile = new FileInfo(sCadFileName);
             string sBaseFileName = Path.GetFileNameWithoutExtension(sCadFileName);
             // The sheet name is the CAD file's base name plus 元データ. Adding a sheet with a name
             // that already exists in the workbook throws.
@@ -46,13 +37,6 @@ namespace DxfFileExtrator
 
         private void ImportBaseData(List<CsvBaseObj> baseData, ExcelPackage excelPackage)
         {
-            ExcelTextFormat excelTextFormat = new ExcelTextFormat();
-            excelTextFormat.Delimiter = ',';
-            excelTextFormat.Culture = new CultureInfo(Thread.CurrentThread.CurrentCulture.ToString());
-            excelTextFormat.Culture.DateTimeFormat.ShortDatePattern = "dd-mm-yyyy";
-            excelTextFormat.Encoding = Encoding.GetEncoding("shift-jis");
-
-            FileInfo excelFile = new FileInfo(sCadFileName);
             string sBaseFileName = Path.GetFileNameWithoutExtension(sCadFileName);
             sBaseFileName = sBaseFileName + " 元データ";
             ExcelWorksheet worksheet = excelPackage.Workbook.Worksheets.Add(sBaseFileName);
@@ -405,8 +389,7 @@ namespace DxfFileExtrator
                     else if (item.EntityType == DxfEntityType.Arc)
                     {
                         var item1 = (DxfArc)item;
-                        Rectangle rec;
-                        rec = new Rectangle();
+                        Rectangle rec = new Rectangle();
                         rec.X = (int)(item1.Center.X - item1.Radius);
                         // The path holds raw drawing coordinates, like the lines, so the box starts
                         // at Center.Y minus the radius. Each value is truncated to int, so arcs
@@ -457,7 +440,7 @@ namespace DxfFileExtrator
                     switch (item.EntityType)
                     {
                         case DxfEntityType.Line:
-                            var line1 = (IxMilia.Dxf.Entities.DxfLine)item;
+                            var line1 = (DxfLine)item;
                             listX.Add(line1.P1.X);
                             listX.Add(line1.P2.X);
                             listY.Add(line1.P1.Y);

@@ -96,12 +96,12 @@ namespace DxfFileExtrator
                     normalExcelFileName = strProductname + "(切板)" + comboBoxPagePrefix.Text + nOutputPage.ToString() + ".xlsx";
                 }
 
-                string strPath = System.IO.Path.Combine(Environment.CurrentDirectory, "Output");
+                string strPath = Path.Combine(Environment.CurrentDirectory, "Output");
                 if (!Directory.Exists(strPath))
                 {
                     Directory.CreateDirectory(strPath);
                 }
-                strPath = System.IO.Path.Combine(strPath, normalExcelFileName);
+                strPath = Path.Combine(strPath, normalExcelFileName);
                 FileInfo fiNormalExcel = new FileInfo(strPath);
                 package.SaveAs(fiNormalExcel);
             }
@@ -210,13 +210,13 @@ namespace DxfFileExtrator
             if (wsReocell[total_row + 5, 17] != null)
             {
                 excelWorksheet.Cells[nStartOutputRow + 5 + 1, 18].Value = wsReocell[total_row + 5, 17];
-                System.Console.WriteLine(wsReocell[total_row + 5, 17]);
+                Console.WriteLine(wsReocell[total_row + 5, 17]);
             }
             //班=RU8
             if (wsReocell[total_row + 8, 15] != null)
             {
                 excelWorksheet.Cells[nStartOutputRow + 8 + 1, 16].Value = wsReocell[total_row + 8, 15];
-                System.Console.WriteLine(wsReocell[total_row + 8, 15]);
+                Console.WriteLine(wsReocell[total_row + 8, 15]);
             }
             //係=RU9
             if (wsReocell[total_row + 9, 17] != null)
@@ -408,14 +408,12 @@ namespace DxfFileExtrator
             wsReocell[total_row + 5, 17] = textBoxTanto.Text;
             wsReocell[total_row + 9, 17] = textBoxGroup.Text;
 
-            DateTime today = DateTime.Now;
             // Japanese calendar with an era name: "ggy年MM月dd日" gives the era, the year within the
             // era, then month and day.
             CultureInfo culture = new CultureInfo("ja-JP");
-            var tmpCalendar = new JapaneseCalendar();
-            culture.DateTimeFormat.Calendar = tmpCalendar;
+            culture.DateTimeFormat.Calendar = new JapaneseCalendar();
 
-            wsReocell[total_row + 8, 13] = today.ToString("ggy年MM月dd日", culture);
+            wsReocell[total_row + 8, 13] = DateTime.Now.ToString("ggy年MM月dd日", culture);
 
             // r=13..40 covers grid rows total_row+12 to total_row+39. Only rows whose first column
             // has a value get the part name.
@@ -496,7 +494,7 @@ namespace DxfFileExtrator
         /// </summary>
         private void ReadSizeRefenceFile(string filename)
         {
-            string[] contentCsv = System.IO.File.ReadAllLines(filename, Encoding.GetEncoding("SHIFT_JIS"));
+            string[] contentCsv = File.ReadAllLines(filename, Encoding.GetEncoding("SHIFT_JIS"));
 
             bool bReadHeader = false;
             int nSeihinHeader = -1;
@@ -609,12 +607,12 @@ namespace DxfFileExtrator
                     normalExcelFileName = strProductname + "(切板)" + comboBoxPagePrefix.Text + outputpageTotal.ToString() + "-" + strPartName + ".xlsx";
                     
 
-                    string strPath = System.IO.Path.Combine(Environment.CurrentDirectory, "Output");
+                    string strPath = Path.Combine(Environment.CurrentDirectory, "Output");
                     if(!Directory.Exists(strPath))
                     {
                         Directory.CreateDirectory(strPath);
                     }
-                    strPath = System.IO.Path.Combine(strPath, normalExcelFileName);
+                    strPath = Path.Combine(strPath, normalExcelFileName);
                     FileInfo fiNormalExcel = new FileInfo(strPath);
                     package.SaveAs(fiNormalExcel);
                 }
@@ -733,7 +731,7 @@ namespace DxfFileExtrator
             }
             // One part name per line, in list order. The path is relative to the current
             // directory, so the setting folder must exist there.
-            System.IO.File.WriteAllLines(@"./setting/ページ順番.txt", listPartName);
+            File.WriteAllLines(@"./setting/ページ順番.txt", listPartName);
         }
 
         private void buttonDeletePageOrder_Click(object sender, EventArgs e)

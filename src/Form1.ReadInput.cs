@@ -47,7 +47,7 @@ namespace DxfFileExtrator
                 List<CsvEntity> listDupItem = new List<CsvEntity>();
                 foreach (var csvObj in file)
                 {
-                    System.Windows.Forms.Application.DoEvents();
+                    Application.DoEvents();
                     int masterCount = 0;
                     int csvCount = 0;
                     bool isWholeRow = true;
@@ -110,7 +110,7 @@ namespace DxfFileExtrator
                             bool isSubtracting = true;
                             foreach (var member in listGroup)
                             {
-                                System.Windows.Forms.Application.DoEvents();
+                                Application.DoEvents();
                                 isWholeRow = true;
                                 //CsvEntityに登録したのを表し
                                 member.flag = true;
@@ -165,11 +165,10 @@ namespace DxfFileExtrator
 
                 // Second pass: rows added above are merged by material, data name and the checked
                 // output keys. flag2 makes sure each row lands in exactly one output row.
-                List<OutputObj> oIndex = new List<OutputObj>();
                 //データを加工して、エクセルに登録する
                 foreach (var csvObj in listDupItem)
                 {
-                    System.Windows.Forms.Application.DoEvents();
+                    Application.DoEvents();
                     //重複削除
                     if (!csvObj.flag2)
                     {
@@ -191,7 +190,7 @@ namespace DxfFileExtrator
                             int iCount = 0;
                             foreach (var member in listGroup)
                             {
-                                System.Windows.Forms.Application.DoEvents();
+                                Application.DoEvents();
                                 member.flag2 = true;
                                 iCount += Convert.ToInt32(member.count);
 
@@ -263,10 +262,9 @@ namespace DxfFileExtrator
                                     obj.Meki = "組";
                                 }
 
-                                foreach (var k_1 in this.listBoxKaisaki.Items)
+                                foreach (string item in this.listBoxKaisaki.Items)
                                 {
-                                    System.Windows.Forms.Application.DoEvents();
-                                    var item = (string)k_1;
+                                    Application.DoEvents();
                                     if (!string.IsNullOrEmpty(item) && csvObj.Op.Contains(item))
                                     {
                                         obj.Kkaisaki = true;
@@ -274,10 +272,9 @@ namespace DxfFileExtrator
                                     }
                                 }
 
-                                foreach (var k_1 in this.listBoxBolt.Items)
+                                foreach (string item in this.listBoxBolt.Items)
                                 {
-                                    System.Windows.Forms.Application.DoEvents();
-                                    var item = (string)k_1;
+                                    Application.DoEvents();
                                     if (!string.IsNullOrEmpty(item) && csvObj.Op.Contains(item))
                                     {
                                         obj.hasHole = true;
@@ -285,10 +282,9 @@ namespace DxfFileExtrator
                                     }
                                 }
 
-                                foreach (var k_1 in this.listBoxNakanuki.Items)
+                                foreach (string item in this.listBoxNakanuki.Items)
                                 {
-                                    System.Windows.Forms.Application.DoEvents();
-                                    var item = (string)k_1;
+                                    Application.DoEvents();
                                     if (!string.IsNullOrEmpty(item) && csvObj.Op.Contains(item))
                                     {
                                         obj.Nuke = true;
@@ -296,10 +292,9 @@ namespace DxfFileExtrator
                                     }
                                 }
 
-                                foreach (var k_1 in this.listBoxShort.Items)
+                                foreach (string item in this.listBoxShort.Items)
                                 {
-                                    System.Windows.Forms.Application.DoEvents();
-                                    var item = (string)k_1;
+                                    Application.DoEvents();
                                     if (!string.IsNullOrEmpty(item) && csvObj.Op.Contains(item))
                                     {
                                         obj.boltshort = true;
@@ -307,10 +302,9 @@ namespace DxfFileExtrator
                                     }
                                 }
 
-                                foreach (var k_1 in this.listBoxMage.Items)
+                                foreach (string item in this.listBoxMage.Items)
                                 {
-                                    System.Windows.Forms.Application.DoEvents();
-                                    var item = (string)k_1;
+                                    Application.DoEvents();
                                     if (!string.IsNullOrEmpty(item) && csvObj.Op.Contains(item))
                                     {
                                         obj.mage = true;
@@ -319,10 +313,9 @@ namespace DxfFileExtrator
                                 }
                             }
 
-                            foreach (var k_1 in this.listBoxKaisaki.Items)
+                            foreach (string item in this.listBoxKaisaki.Items)
                             {
-                                System.Windows.Forms.Application.DoEvents();
-                                var item = (string)k_1;
+                                Application.DoEvents();
                                 if (!string.IsNullOrEmpty(item) && csvObj.PartName.Contains(item))
                                 {
                                     obj.Kkaisaki = true;
@@ -330,10 +323,9 @@ namespace DxfFileExtrator
                                 }
                             }
 
-                            foreach (var k_1 in this.listBoxBolt.Items)
+                            foreach (string item in this.listBoxBolt.Items)
                             {
-                                System.Windows.Forms.Application.DoEvents();
-                                var item = (string)k_1;
+                                Application.DoEvents();
                                 if (!string.IsNullOrEmpty(item) && csvObj.PartName.Contains(item))
                                 {
                                     obj.hasHole = true;
@@ -343,10 +335,9 @@ namespace DxfFileExtrator
 
                             // Clears the hole mark set by the Op letter, the bolt list or the part
                             // name. The exclusion list is checked against the part name only.
-                            foreach (var k_1 in this.listBoxExcludeBolt.Items)
+                            foreach (string item in this.listBoxExcludeBolt.Items)
                             {
-                                System.Windows.Forms.Application.DoEvents();
-                                var item = (string)k_1;
+                                Application.DoEvents();
                                 if (!string.IsNullOrEmpty(item) && csvObj.PartName.Contains(item))
                                 {
                                     obj.hasHole = false;
@@ -354,10 +345,9 @@ namespace DxfFileExtrator
                                 }
                             }
 
-                            foreach (var k_1 in this.listBoxShort.Items)
+                            foreach (string item in this.listBoxShort.Items)
                             {
-                                System.Windows.Forms.Application.DoEvents();
-                                var item = (string)k_1;
+                                Application.DoEvents();
                                 if (!string.IsNullOrEmpty(item) && csvObj.PartName.Contains(item))
                                 {
                                     obj.boltshort = true;
@@ -367,10 +357,9 @@ namespace DxfFileExtrator
 
                             // Clears the short-bolt mark from any earlier source, as long as the
                             // part name matches the "no short" list.
-                            foreach (var k_1 in this.listBoxNoShort.Items)
+                            foreach (string item in this.listBoxNoShort.Items)
                             {
-                                System.Windows.Forms.Application.DoEvents();
-                                var item = (string)k_1;
+                                Application.DoEvents();
                                 if (!string.IsNullOrEmpty(item) && csvObj.PartName.Contains(item))
                                 {
                                     obj.boltshort = false;
@@ -378,10 +367,9 @@ namespace DxfFileExtrator
                                 }
                             }
 
-                            foreach (var k_1 in this.listBoxMage.Items)
+                            foreach (string item in this.listBoxMage.Items)
                             {
-                                System.Windows.Forms.Application.DoEvents();
-                                var item = (string)k_1;
+                                Application.DoEvents();
                                 if (!string.IsNullOrEmpty(item) && csvObj.PartName.Contains(item))
                                 {
                                     obj.mage = true;
@@ -392,10 +380,9 @@ namespace DxfFileExtrator
                             // A match here clears the cut mark. bExclude also stops the thickness
                             // rule below from setting it again.
                             bool bExclude = false;
-                            foreach (var k_1 in this.listBoxExcludeItaHeight.Items)
+                            foreach (string item in this.listBoxExcludeItaHeight.Items)
                             {
-                                System.Windows.Forms.Application.DoEvents();
-                                var item = (string)k_1;
+                                Application.DoEvents();
                                 if (!string.IsNullOrEmpty(item) && csvObj.PartName.Contains(item))
                                 {
                                     obj.Kkaisaki = false;
@@ -491,12 +478,10 @@ namespace DxfFileExtrator
                             obj.JobDetail = this.comboBoxJobDetail.Text;
                             obj.Tantao = this.textBoxTanto.Text;
                             var culture = new CultureInfo("ja-JP");
-                            var jCalender = new JapaneseCalendar();
-                            culture.DateTimeFormat.Calendar = jCalender;
-                            DateTime dt = DateTime.Now;
+                            culture.DateTimeFormat.Calendar = new JapaneseCalendar();
                             // "ggy" prints the Japanese era name and the year within that era,
                             // because the culture's calendar is swapped to JapaneseCalendar.
-                            obj.releaseDate = dt.ToString("ggy年MM月dd日", culture);
+                            obj.releaseDate = DateTime.Now.ToString("ggy年MM月dd日", culture);
 
                             if (csvObj.Remarks != null)
                             {
@@ -673,7 +658,7 @@ namespace DxfFileExtrator
             //中のモノをすべてグールプ中移す
             foreach (var entity in dxfFile.Entities)
             {
-                System.Windows.Forms.Application.DoEvents();
+                Application.DoEvents();
                 if (entity.EntityType == DxfEntityType.Text)
                 {
                     //ツレキスト
@@ -696,7 +681,7 @@ namespace DxfFileExtrator
 
                     foreach (var objData in listGroupData)
                     {
-                        System.Windows.Forms.Application.DoEvents();
+                        Application.DoEvents();
                         // The break means a text inside overlapping regions belongs only to the
                         // first one listed.
                         if (this.IsPointInsideRegion(objData, dxfText))
@@ -721,7 +706,7 @@ namespace DxfFileExtrator
                 {
                     foreach (var objData in listGroupData)
                     {
-                        System.Windows.Forms.Application.DoEvents();
+                        Application.DoEvents();
                         var d = (DxfCircle)entity;
                         // A circle is assigned by its centre only. Its bounding box is stored as
                         // the bolt location.
@@ -744,13 +729,13 @@ namespace DxfFileExtrator
             //すべてのキリーを登録する
             foreach (var objData in listGroupData)
             {
-                System.Windows.Forms.Application.DoEvents();
+                Application.DoEvents();
                 foreach (var loc in objData.BoltLocation)
                 {
-                    System.Windows.Forms.Application.DoEvents();
+                    Application.DoEvents();
                     foreach (var text in objData.listAllText)
                     {
-                        System.Windows.Forms.Application.DoEvents();
+                        Application.DoEvents();
                         if (loc.IsPointInLocation(text.Location.X, text.Location.Y))
                         {
                             //サイズ情報の場合
@@ -771,7 +756,7 @@ namespace DxfFileExtrator
             //データ加工？
             foreach (var objData in listGroupData)
             {
-                System.Windows.Forms.Application.DoEvents();
+                Application.DoEvents();
                 OutputObj outputObj = new OutputObj();
 
                 //ページ番号ゼロ
@@ -794,26 +779,22 @@ namespace DxfFileExtrator
 
 
                 var culture = new CultureInfo("ja-JP");
-                var jCalender = new JapaneseCalendar();
-                culture.DateTimeFormat.Calendar = jCalender;
-                DateTime dt = DateTime.Now;
-                outputObj.releaseDate = dt.ToString("ggy年MM月dd日", culture);
+                culture.DateTimeFormat.Calendar = new JapaneseCalendar();
+                outputObj.releaseDate = DateTime.Now.ToString("ggy年MM月dd日", culture);
 
                 // Set when a "no short" keyword matches. It stops the bolt-size rule at the end
                 // from setting the short mark again.
                 bool flag = false;
                 foreach (var item in objData.dxfGroupItem)
                 {
-                    System.Windows.Forms.Application.DoEvents();
+                    Application.DoEvents();
                     switch (item.EntityType)
                     {
                         // Lines and polylines have no effect on the row. Any circle in the region
                         // marks a hole.
                         case DxfEntityType.Line:
-                            var line = (DxfLine)item;
                             break;
                         case DxfEntityType.LwPolyline:
-                            var pline = (DxfLwPolyline)item;
                             break;
                         case DxfEntityType.Circle:
                             outputObj.hasHole = true;
@@ -920,13 +901,12 @@ namespace DxfFileExtrator
 
                 foreach (var item in objData.listAllText)
                 {
-                    System.Windows.Forms.Application.DoEvents();
+                    Application.DoEvents();
                     Console.WriteLine(item.Value.ToString());
 
-                    foreach (var k in this.listBoxKaisaki.Items)
+                    foreach (string item_value in this.listBoxKaisaki.Items)
                     {
-                        System.Windows.Forms.Application.DoEvents();
-                        var item_value = (string)k;
+                        Application.DoEvents();
                         if (!string.IsNullOrEmpty(item_value) && item.Value.Contains(item_value))
                         {
                             outputObj.Kkaisaki = true;
@@ -934,10 +914,9 @@ namespace DxfFileExtrator
                         }
                     }
 
-                    foreach (var k in this.listBoxBolt.Items)
+                    foreach (string item_value in this.listBoxBolt.Items)
                     {
-                        System.Windows.Forms.Application.DoEvents();
-                        var item_value = (string)k;
+                        Application.DoEvents();
                         if (!string.IsNullOrEmpty(item_value) && item.Value.Contains(item_value))
                         {
                             outputObj.hasHole = true;
@@ -945,10 +924,9 @@ namespace DxfFileExtrator
                         }
                     }
 
-                    foreach (var k in this.listBoxShort.Items)
+                    foreach (string item_value in this.listBoxShort.Items)
                     {
-                        System.Windows.Forms.Application.DoEvents();
-                        var item_value = (string)k;
+                        Application.DoEvents();
                         if (!string.IsNullOrEmpty(item_value) && item.Value.Contains(item_value))
                         {
                             outputObj.boltshort = true;
@@ -956,10 +934,9 @@ namespace DxfFileExtrator
                         }
                     }
 
-                    foreach (var k in this.listBoxNoShort.Items)
+                    foreach (string item_value in this.listBoxNoShort.Items)
                     {
-                        System.Windows.Forms.Application.DoEvents();
-                        var item_value = (string)k;
+                        Application.DoEvents();
                         if (!string.IsNullOrEmpty(item_value) && item.Value.Contains(item_value))
                         {
                             flag = true;
@@ -968,10 +945,9 @@ namespace DxfFileExtrator
                         }
                     }
 
-                    foreach (var k in this.listBoxMage.Items)
+                    foreach (string item_value in this.listBoxMage.Items)
                     {
-                        System.Windows.Forms.Application.DoEvents();
-                        var item_value = (string)k;
+                        Application.DoEvents();
                         if (!string.IsNullOrEmpty(item_value) && item.Value.Contains(item_value))
                         {
                             outputObj.mage = true;
@@ -979,10 +955,9 @@ namespace DxfFileExtrator
                         }
                     }
 
-                    foreach (var k in this.listBoxNakanuki.Items)
+                    foreach (string item_value in this.listBoxNakanuki.Items)
                     {
-                        System.Windows.Forms.Application.DoEvents();
-                        var item_value = (string)k;
+                        Application.DoEvents();
                         if (!string.IsNullOrEmpty(item_value) && item.Value.Contains(item_value))
                         {
                             outputObj.Nuke = true;
@@ -994,10 +969,9 @@ namespace DxfFileExtrator
                     // then 後. This differs from the CSV path's Op letters, where 先 comes first.
                     if (string.IsNullOrEmpty(outputObj.Meki))
                     {
-                        foreach (var k in this.listBoxgumi.Items)
+                        foreach (string item_value in this.listBoxgumi.Items)
                         {
-                            System.Windows.Forms.Application.DoEvents();
-                            var item_value = (string)k;
+                            Application.DoEvents();
                             if (!string.IsNullOrEmpty(item_value) && item.Value.Contains(item_value))
                             {
                                 outputObj.Meki = "組";
@@ -1008,10 +982,9 @@ namespace DxfFileExtrator
 
                     if (string.IsNullOrEmpty(outputObj.Meki))
                     {
-                        foreach (var k in this.listBoxsaki.Items)
+                        foreach (string item_value in this.listBoxsaki.Items)
                         {
-                            System.Windows.Forms.Application.DoEvents();
-                            var item_value = (string)k;
+                            Application.DoEvents();
                             if (!string.IsNullOrEmpty(item_value) && item.Value.Contains(item_value))
                             {
                                 outputObj.Meki = "先";
@@ -1022,10 +995,9 @@ namespace DxfFileExtrator
 
                     if (string.IsNullOrEmpty(outputObj.Meki))
                     {
-                        foreach (var k in this.listBoxWusiro.Items)
+                        foreach (string item_value in this.listBoxWusiro.Items)
                         {
-                            System.Windows.Forms.Application.DoEvents();
-                            var item_value = (string)k;
+                            Application.DoEvents();
                             if (!string.IsNullOrEmpty(item_value) && item.Value.Contains(item_value))
                             {
                                 outputObj.Meki = "後";
@@ -1048,7 +1020,7 @@ namespace DxfFileExtrator
                     {
                         foreach (var loc in objData.BoltLocation)
                         {
-                            System.Windows.Forms.Application.DoEvents();
+                            Application.DoEvents();
                             // A bolt location whose GetBoltSize result is above 15 marks short
                             // bolts, unless a "no short" keyword matched in this region.
                             if (loc.GetBoltSize() > 15)

@@ -138,7 +138,7 @@ namespace DxfFileExtrator
                     var KeyCount = keyList.Count;
                     List<OutputObj> orderedQuery = null;
 
-                    #region[SortingTerda with keyCount with levelup of query]
+                    #region Sorting with keyCount
                     // The chosen keys always sort first. Ties are then broken by data name, or,
                     // when OrderByInner is set, by inner name 1, the inner flag and inner name 2.
                     // CustomComparer decides the order of the name strings.
@@ -353,7 +353,7 @@ namespace DxfFileExtrator
                                 break;
                         }
                     }
-                    #endregion[#region[SortingTerda with keyCount]
+                    #endregion
 
                     // These hold the header values of the current page. A change in any compared
                     // value starts a new page.
@@ -381,7 +381,7 @@ namespace DxfFileExtrator
                         // exactly one '-' has no prefix and is never moved this way.
                         if (WithMateralPage == false)
                         {
-                            System.String[] codes = obj.dataName.Split('-');
+                            string[] codes = obj.dataName.Split('-');
                             string prefix = String.Empty;
                             if (codes != null && codes.Length == 2)
                             {

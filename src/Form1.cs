@@ -385,7 +385,7 @@ namespace DxfFileExtrator
                 }
                 else
                 {
-                    labelTotalCount.ForeColor = System.Drawing.SystemColors.WindowText;
+                    labelTotalCount.ForeColor = SystemColors.WindowText;
                 }
                 this.labelTotalCount.Text = s;
 
