@@ -583,8 +583,8 @@ namespace DxfFileExtrator
 
             // Rows 13 to 41 of each page in columns O and P are formatted as numbers with one
             // decimal place and no thousands separator.
-            string rangeO = "O" + (totalpage * ROW_IN_ONEPAGE + 13).ToString() + ":O" + (totalpage * ROW_IN_ONEPAGE + 41).ToString();
-            string rangeP = "P" + (totalpage * ROW_IN_ONEPAGE + 13).ToString() + ":P" + (totalpage * ROW_IN_ONEPAGE + 41).ToString();
+            string rangeO = "O" + (totalpage * ROW_IN_ONEPAGE + 13).ToString() + ":O" + (totalpage * ROW_IN_ONEPAGE + ROW_IN_ONEPAGE).ToString();
+            string rangeP = "P" + (totalpage * ROW_IN_ONEPAGE + 13).ToString() + ":P" + (totalpage * ROW_IN_ONEPAGE + ROW_IN_ONEPAGE).ToString();
             worksheet.SetRangeDataFormat(rangeO, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { UseSeparator = false, DecimalPlaces = 1 });
             worksheet.SetRangeDataFormat(rangeP, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { UseSeparator = false, DecimalPlaces = 1 });
 
@@ -600,7 +600,7 @@ namespace DxfFileExtrator
             var templateRange = excelWorksheet1.Cells[1, 1, ROW_IN_ONEPAGE, COLUMN_COUNT];
             var PageEndRow = ROW_IN_ONEPAGE + (PageNo - 1) * ROW_IN_ONEPAGE;
 
-            templateRange.Copy(excelWorksheet.Cells[(((PageNo - 1) * ROW_IN_ONEPAGE) + 1), 1, ROW_IN_ONEPAGE + (PageNo - 1) * ROW_IN_ONEPAGE, 29]);
+            templateRange.Copy(excelWorksheet.Cells[(((PageNo - 1) * ROW_IN_ONEPAGE) + 1), 1, ROW_IN_ONEPAGE + (PageNo - 1) * ROW_IN_ONEPAGE, COLUMN_COUNT]);
 
             for (int i = 1; i <= ROW_IN_ONEPAGE; i++)
             {

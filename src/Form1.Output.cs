@@ -49,7 +49,7 @@ namespace DxfFileExtrator
                     if (pg > 1)
                     {
                         var nTotalRow = ROW_IN_ONEPAGE + (pg - 1) * ROW_IN_ONEPAGE;
-                        excelWorksheet1.Cells[1, 1, ROW_IN_ONEPAGE, COLUMN_COUNT].Copy(wsSeihinList.Cells[(pg - 1) * ROW_IN_ONEPAGE + 1, 1, ROW_IN_ONEPAGE + (pg - 1) * ROW_IN_ONEPAGE, 29]);
+                        excelWorksheet1.Cells[1, 1, ROW_IN_ONEPAGE, COLUMN_COUNT].Copy(wsSeihinList.Cells[(pg - 1) * ROW_IN_ONEPAGE + 1, 1, ROW_IN_ONEPAGE + (pg - 1) * ROW_IN_ONEPAGE, COLUMN_COUNT]);
                         //Copy row height
                         for (int r = 1; r <= ROW_IN_ONEPAGE; r++)
                         {
